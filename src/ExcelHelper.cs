@@ -57,8 +57,8 @@ namespace 极耳切割
         /// <param name="ws"></param>
         public void ClearSheetData(Worksheet ws)
         {
-            // The delete starts at row 2, so the title in row 1 stays.
-            ws.DeleteRow(2, ws.Rows.Count() - 2);
+            // The delete starts at row 2, so the title in row 1 stays and every row below it goes.
+            ws.DeleteRow(2, ws.Rows.Count() - 1);
         }
     }
 }

@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Reflection;
 using System.Drawing;
-using Spire.Xls;
-using HslCommunication;
-using HslCommunication.LogNet;
 using 极耳切割.Forms;
 using System.Linq;
 
@@ -1301,9 +1298,9 @@ namespace 极耳切割
             {
                 if (createXmlFlag == true)
                 {
-                    // The default folder sits under the given path and is written back, so the
-                    // next start finds it.
-                    fcLastPath = path + "\\JiErProjects\\Test";
+                    // The default folder is relative to the start folder, as every reader prefixes
+                    // it, and is written back, so the next start finds it.
+                    fcLastPath = "\\JiErProjects\\Test";
                     fcXmlObj.AddChildNode("SchemePath", fcLastPath);
                 }
             }

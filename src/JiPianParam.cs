@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Spire.Xls;
 
 namespace 极耳切割
 {

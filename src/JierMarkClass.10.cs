@@ -5,11 +5,6 @@ using System.Linq;
 namespace 极耳切割 {
     public partial class JierMarkClass {
 
-        public List<PowerCutParam> jmcCutParamList;
-        public MarkHoleParam jmcMarkHoleParam;
-        public List<JierSizeParams> jmcJiErSizeParams;
-        public ELW_OPTIC_SETTING jmcOpticParam;
-        public List<JierObject> jmcListJierObj;
 
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace 极耳切割
         private void Section3(TKPCI_ObjectList objList, List<TKPCI_ObjectList> objLists, ref TKPCI_Mark_Fly markFly, ELW_MARK_PEN pen, int index)
         {
             // 边角的参数   1上1左下2左左上3左
-            List<PowerCutParam> listcutParam = FormClassParam.Clone(jmcCutParamList);
+            List<PowerCutParam> listcutParam = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
             // Appends this section's cut entries to objLists in path order. The order is the left
             // ladder arc and line, then the bottom-left arc, B line, slope, J line and top-left
             // arc. Next comes the bottom line, optionally with a locating mark. Last come the

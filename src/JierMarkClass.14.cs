@@ -28,7 +28,7 @@ namespace 极耳切割
             List<PowerCutParam> jmcCutParamList1 = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
             List<TKPCI_Object> objs = new List<TKPCI_Object>();
             TKPCI_Object obj = new TKPCI_Object();
-            DataFile.JiErSectionParam jmcSectionParam = new DataFile.JiErSectionParam(jmcCutParamList);
+            JiErSectionParam jmcSectionParam = new JiErSectionParam(jmcCutParamList);
 
             // index must be a valid position in jmcListJierObj; it is also matched against the
             // notch section.

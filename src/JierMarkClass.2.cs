@@ -1,4 +1,3 @@
-using Spire.Xls;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Excel = Spire.Xls;
 using System.Windows.Forms;
 using System.Drawing;
 

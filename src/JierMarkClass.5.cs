@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using HslCommunication.ModBus;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using NetHelper;
-using HslCommunication;
 using System.Diagnostics.Eventing.Reader;
-using TKMarkCardNet;
 using System.IO.Ports;
-using Spire.Xls;
 using System.Security.Cryptography;
 
 namespace 极耳切割

@@ -1,4 +1,3 @@
-using Spire.Xls.Core;
 using System;
 using System.Drawing;
 using System.Linq;

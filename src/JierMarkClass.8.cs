@@ -1,12 +1,9 @@
-using HslCommunication;
-using HslCommunication.Profinet.Siemens;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Spire.Xls;
 
 namespace 极耳切割
 {
@@ -255,7 +252,7 @@ namespace 极耳切割
                             for (int j2 = -1; j2 < cutCount; j2++)
                             {
                                 objLists = new List<TKPCI_ObjectList>();
-                                List<PowerCutParam> FdtParamCopy = FormClassParam.Clone(jmcCutParamList);
+                                List<PowerCutParam> FdtParamCopy = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
                                 TKPCI_Object objBJ = new TKPCI_Object();
 
                                 JiErSectionParam tagJESParam = new JiErSectionParam(jmcCutParamList);

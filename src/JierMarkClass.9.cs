@@ -1,4 +1,3 @@
-using Spire.Xls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -180,7 +179,7 @@ namespace 极耳切割
             // right-top arc, right line, right-bottom arc, bottom line. objList is a struct taken
             // by value: each Add stores a copy holding the current obj array and iWave, and
             // nothing assigned here reaches the caller's copy.
-            var ParamList = FormClassParam.Clone(jmcCutParamList);
+            var ParamList = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
             List<TKPCI_Object> lstObjs = new List<TKPCI_Object>();
             TKPCI_Object Obj = new TKPCI_Object();
             JiErSectionParam JESectionParam = new JiErSectionParam(jmcCutParamList);

@@ -1,4 +1,3 @@
-using Spire.Xls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -226,6 +225,8 @@ namespace 极耳切割
 			this.jmcLadderSpeed = new List<int>();
 			this.jmcJiPianList = new List<List<TKPCI_ObjectList>>();
 			this.jmcListsSetPower = new List<List<TKPCI_SetPower>>();
+			// SetPower fills this same list, so its table is group 0 (slots 1-10) of MarkStart.
+			this.jmcListsSetPower.Add(this.jmcListSetPower);
 			this.jmcCardNum = card;
 			// Card 0 is the positive-electrode laser; any other number is treated as the negative
 			// one for log types and name.
@@ -382,12 +383,12 @@ namespace 极耳切割
 
 		private static void SaveDataToFile(byte[] data)
 		{
-			if (!File.Exists(SavePath))
+			if (!File.Exists(TK7100.SavePath))
 			{
-				File.Create(SavePath).Close();
+				File.Create(TK7100.SavePath).Close();
 			}
-			// Data is appended, so repeated calls build one growing file at SavePath.
-			using (BinaryWriter binaryWriter = new BinaryWriter(File.Open(SavePath, FileMode.Append)))
+			// Data is appended, so repeated calls build one growing file at TK7100.SavePath.
+			using (BinaryWriter binaryWriter = new BinaryWriter(File.Open(TK7100.SavePath, FileMode.Append)))
 			{
 				binaryWriter.Write(data);
 			}
@@ -416,7 +417,7 @@ namespace 极耳切割
 			int jmcCardNum = this.jmcCardNum;
 			Tools.AddMessage(jmcLaserName + "立即指令跳切直线开始", jmcMainType, Color.Green);
 			ELW_OPTIC_SETTING jmcOpticParam = this.jmcOpticParam;
-			SetIOOutput(7, bHigh: false);
+			SetIOOutput(7, bValue: false);
 			LadderParam jmcLadderParam = this.jmcLadderParam;
 			OtherSettingParam jmcOtherSettingParam = this.jmcOtherSettingParam;	
 			ELW_MARK_PEN jmcMarkPen = this.jmcMarkPen;
@@ -599,7 +600,7 @@ namespace 极耳切割
 		{
 			Tools.AddMessage(jmcLaserName + "跳胶数据立即指令生成开始", jmcMainType, Color.Green);
 			// Output 7 is set low before the jump and before the marking thread starts.
-			SetIOOutput(7, bHigh: false);
+			SetIOOutput(7, bValue: false);
 
 			PointJump();
 			thCard = new Thread(MarkProcess_MarkFly);

@@ -1,5 +1,4 @@
 using System;
-using Spire.Xls;
 
 namespace 极耳切割
 {

@@ -43,6 +43,16 @@ namespace 极耳切割
             PowerFreChange,
             Main1 = 100,
             Main2 = 101,
+            Card0,
+            Card1,
+            Operation1,
+            Operation2,
+            LogOperation,
+            LogOperation2,
+            DEBUG_L,
+            DEBUG_R,
+            TK3FunctionSetting,
+            TK3FunctionSetting2,
 		}
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace 极耳切割
         /// <summary>
         /// Computed once when the type loads. It names Weld.dat beside the executable.
         /// </summary>
-        static string SavePath = Application.StartupPath + "\\Weld.dat";
+        internal static string SavePath = Application.StartupPath + "\\Weld.dat";
 
         public static void SetPowerAndFre(int iCardNum, int iCardVersion, int iWave, TKPCI_SetPower setPower, TKPCI_Mark_Fly markFly)
         {

@@ -1,6 +1,4 @@
 using System;
-using GoEngLib;
-using TK_PCIRT_64_V6_2_01;
 namespace 极耳切割
 {
     /// <summary>

@@ -22,7 +22,7 @@ namespace 极耳切割
     class TcpConnect
     {
         MyClient client = null;
-        Encoding code = Encoding.ASCII;
+        Encoding code = Encoding.GetEncoding(28591);
         public MyServer myServer = null;
         IPEndPoint endPoint = null;
         public delegate void ConnErrorDelegate();
@@ -141,8 +141,8 @@ namespace 极耳切割
         /// <param name="num"></param>
         private void clientRecieve(byte[] byts, int num)
         {
-            // Only the first num bytes are decoded. Trailing NUL padding is removed, and bytes
-            // above 0x7F become '?' under ASCII.
+            // Only the first num bytes are decoded. NUL padding is removed, and Latin-1 maps each
+            // byte to the char of the same value.
             string str = code.GetString(byts, 0, num).Trim("\0".ToCharArray());
 
             GetData(str);
@@ -156,6 +156,15 @@ namespace 极耳切割
         {
             client.Send(str);
             string strInfo = "send:" + str;
+        }
+
+        /// <summary>
+        /// tcp客户端发送字节
+        /// </summary>
+        /// <param name="byts"></param>
+        public void ClientSendByte(byte[] byts)
+        {
+            client.SendByte(client.CurrentSocket, byts);
         }
 
         /// <summary>

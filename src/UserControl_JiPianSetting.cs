@@ -28,12 +28,14 @@ namespace 极耳切割
         private int iCardNum;
         /// <summary>
         /// Column order of the tab table. Every numeric column index in this file follows it (1 =
-        /// L, 2 = H, 3 = N, 4 = M, 5 = A, 6 to 9 = corner radii, 10 = ILM), and the table is
-        /// trimmed to this many columns.
+        /// L, 2 = H, 3 = N, 4 = M, 5 = A, 6 to 9 = corner radii, 10 = ILM, 11 to 13 = the ladder
+        /// arc radius and left and right ladder lines, 12 also the 斜边4680 angle), and the table
+        /// is trimmed to this many columns.
         /// </summary>
         private string[] tableHeadText1 = new string[]
             {"序号","总长\r\nL","极耳高度\r\nH","顶部宽度\r\nN","底部宽度\r\nM","极耳角度\r\nA",
-            "左上圆角\r\nLTR","右上圆角\r\nRTR","左下圆角\r\nLBR","右下圆角\r\nRBR","增量倍数\r\nILM"};
+            "左上圆角\r\nLTR","右上圆角\r\nRTR","左下圆角\r\nLBR","右下圆角\r\nRBR","增量倍数\r\nILM",
+            "阶梯圆弧\r\nLA-R","左阶梯直线\r\nLLL","右阶梯直线\r\nLRL"};
         List<JierSizeParams> jsParams;
         private string excelPath;
         private JiPianParam2 jpParam;
@@ -127,13 +129,12 @@ namespace 极耳切割
                 jpSheet = iCardNum == 0 ? eh.sheet1 : eh.sheet2;
                 dtSource = jpSheet.ExportDataTable(); 
                 int columnNum = dtSource.Columns.Count;
-                // Each RemoveAt(11) shifts the next column into position 11, so this leaves
-                // exactly columns 0 to 10, one per header. A sheet with 14 columns needs 3
-                // removals.
+                // Each RemoveAt shifts the next column into its place, so this leaves at most
+                // one column per header.
                 for (int i = 0; i < columnNum; i++)
                 {
-                    if (i > 10)
-                        dtSource.Columns.RemoveAt(11);
+                    if (i >= this.tableHeadText1.Length)
+                        dtSource.Columns.RemoveAt(this.tableHeadText1.Length);
                 }
                 dtSource.AcceptChanges();
                 //20200628 添加处理Excel前面是空白行
@@ -593,7 +594,7 @@ namespace 极耳切割
             // any leftover cells disappear from the file. Spire ranges are 1-based: row 1 holds
             // the headers and data starts at row 2.
             helper.ClearSheetData(jpSheet);
-            for (int i = 0; i < this.tableHeadText1.Length; i++)
+            for (int i = 0; i < dtShow.Columns.Count; i++)
             {
                 jpSheet.Range[1, i + 1].Value = tableHeadText1[i];
             }
@@ -659,7 +660,7 @@ namespace 极耳切割
             {
                 // The divisor sums |ILM| from the second grid row on, read from the grid. The
                 // increments below use the signed ILM from dtSource, including row 0.
-                totalOffset += Math.Abs(float.Parse(this.DGView.Rows[i].Cells[tableHeadText1.Length - 1].Value.ToString()));
+                totalOffset += Math.Abs(float.Parse(this.DGView.Rows[i].Cells[10].Value.ToString()));
             }
             float multipler = 0;
             if (totalOffset != 0)
@@ -681,7 +682,7 @@ namespace 极耳切割
                 string temp = "修改前L" + (i + 1) + ":" + (float.Parse(dtSource.Rows[i][1].ToString()));
                 // New lengths start from dtSource, the last loaded or saved table, not from the
                 // grid. A length typed into column 1 but not yet saved is therefore replaced.
-                float fTemp = (float.Parse(dtSource.Rows[i][1].ToString()) + multipler * float.Parse(dtSource.Rows[i][tableHeadText1.Length - 1].ToString()));//20190920 按照公式推导修正
+                float fTemp = (float.Parse(dtSource.Rows[i][1].ToString()) + multipler * float.Parse(dtSource.Rows[i][10].ToString()));//20190920 按照公式推导修正
                 sb.AppendLine(temp + "******修改后L" + (i + 1) + ":" + fTemp);
                 dtShow.Rows[i][1] = fTemp;
             }
@@ -1178,8 +1179,8 @@ namespace 极耳切割
             int columnNum = dtSource.Columns.Count;
             for (int i = 0; i < columnNum; i++)
             {
-                if (i > 10)
-                    dtSource.Columns.RemoveAt(11);
+                if (i >= this.tableHeadText1.Length)
+                    dtSource.Columns.RemoveAt(this.tableHeadText1.Length);
             }
             dtSource.AcceptChanges();
             //20200628 添加处理Excel前面是空白行
@@ -1255,7 +1256,14 @@ namespace 极耳切割
                     // Written as "time | ratio", because the list view splits each line on '|'.
                     w.WriteLine(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " | " + FormClassParam.fcMarkClass[iCardNum].jmcOtherSettingParam.FCoderMul.ToString());
                 }
-                arrLog = System.Text.Encoding.Default.GetString(System.IO.File.ReadAllBytes(strLogPath)).Trim().Split('\n');
+                if (iCardNum == 0)
+                {
+                    arrLog = System.Text.Encoding.Default.GetString(System.IO.File.ReadAllBytes(strLogPath)).Trim().Split('\n');
+                }
+                else
+                {
+                    arrLog2 = System.Text.Encoding.Default.GetString(System.IO.File.ReadAllBytes(strLogPath)).Trim().Split('\n');
+                }
                 var selectLog = iCardNum == 0 ? arrLog : arrLog2;
                 if (selectLog != null && selectLog.Length > 0)
                 {

@@ -167,8 +167,9 @@ namespace 极耳切割
                 {
                     messages.Append(beforeUpdate);
                     // Card 0 logs to the left channel, and any other card to the right.
-                    Tools.AddMessage(messages.ToString(), iCardNum == 0 ? global::Log.LogType.DEBUG_L : global::Log.LogType.DEBUG_R, System.Drawing.Color.Blue);
+                    Tools.AddMessage(messages.ToString(), iCardNum == 0 ? Log.LogType.DEBUG_L : Log.LogType.DEBUG_R, System.Drawing.Color.Blue);
                 }
+                FormClassParam.fcMarkClass[iCardNum].jmcMarkHoleParam = Tools.DeepClone(mhParam);
 
 #region 数据热更新
 
@@ -178,12 +179,11 @@ namespace 极耳切割
                 {
                     if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show("流程已经开始，是否替换已经开始的数据", "提示", System.Windows.Forms.MessageBoxButtons.YesNo))
                     {
-                        Tools.AddMessage("数据热更！！！", iCardNum == 0 ? global::Log.LogType.DEBUG_L : global::Log.LogType.DEBUG_R, System.Drawing.Color.Blue);
+                        Tools.AddMessage("数据热更！！！", iCardNum == 0 ? Log.LogType.DEBUG_L : Log.LogType.DEBUG_R, System.Drawing.Color.Blue);
                         FormClassParam.fcMarkClass[iCardNum].MarkProcess_MarkFly_Generate(true);
                     }
                 }
 #endregion
-                FormClassParam.fcMarkClass[iCardNum].jmcMarkHoleParam = Tools.DeepClone(mhParam);
                 // Only one preview refresh runs at a time. A newer confirm aborts the previous
                 // one.
                 if (thReplaceData != null)

@@ -357,6 +357,7 @@ namespace 极耳切割
             this.tbx_LaserIP.Size = new System.Drawing.Size(100, 21);
             this.tbx_LaserIP.TabIndex = 5;
             this.tbx_LaserIP.Text = "169.254.7.1";
+            this.tbx_LaserIP.TextChanged += new System.EventHandler(this.tbx_LaserIP_TextChanged);
             // 
             // label8
             // 
@@ -374,6 +375,7 @@ namespace 极耳切割
             this.tbx_LaserPort.Size = new System.Drawing.Size(64, 21);
             this.tbx_LaserPort.TabIndex = 5;
             this.tbx_LaserPort.Text = "58174";
+            this.tbx_LaserPort.TextChanged += new System.EventHandler(this.tbx_LaserPort_TextChanged);
             // 
             // btn_Laser2Comm
             // 

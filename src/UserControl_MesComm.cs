@@ -1,8 +1,4 @@
-using HslCommunication;
-using HslCommunication.Enthernet;
 using NModbus;
-using NModbus.Extensions.Enron;
-using NModbus.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,20 +46,16 @@ namespace 极耳切割
             tabClass2 = FormClassParam.fcMarkClass[1];
 
             xmlObj = new XMLHelper(Application.StartupPath + "\\MesParamPath.xml");
-            // On an empty file, defaults are written but not copied into mesParam, so the listener
-            // below uses whatever mesParam already holds. Node order matters: index 0 is read back
-            // as IP and index 1 as port.
+            // On an empty file, defaults are written first and then read back like saved values.
+            // Node order matters: index 0 is read back as IP and index 1 as port.
             if (xmlObj.ReadChildNode().Count() == 0)
             {
                 var childList = typeof(MesCommParam).GetFields();
                 xmlObj.AddChildNode(childList[0].Name, "127.0.0.1");
                 xmlObj.AddChildNode(childList[1].Name, "502");
             }
-            else
-            {
-                mesParam.strIP = xmlObj.ReadChildNode()[0];
-                mesParam.strPort= xmlObj.ReadChildNode()[1];
-            }
+            mesParam.strIP = xmlObj.ReadChildNode()[0];
+            mesParam.strPort= xmlObj.ReadChildNode()[1];
 
             xmlObj2 = new XMLHelper(Application.StartupPath + "\\LaserParamPath.xml");
             if (xmlObj2.ReadChildNode().Count() == 0)
@@ -72,11 +64,8 @@ namespace 极耳切割
                 xmlObj2.AddChildNode(childList[0].Name, "127.0.0.1");
                 xmlObj2.AddChildNode(childList[1].Name, "502");
             }
-            else
-            {
-                laserParam.strIP = xmlObj2.ReadChildNode()[0];
-                laserParam.strPort = xmlObj2.ReadChildNode()[1];
-            }            
+            laserParam.strIP = xmlObj2.ReadChildNode()[0];
+            laserParam.strPort = xmlObj2.ReadChildNode()[1];
 
             //开启后台线程读取ushort与bool
             ReadData();
@@ -119,9 +108,9 @@ namespace 极耳切割
         {
             if (!bStart)
             {
-                CreateMesComm();
+                bStart = CreateMesComm();
 
-                if (network != null)
+                if (bStart)
                 {
                     if (thReadCol == null || !thReadCol.IsAlive)
                     {
@@ -273,7 +262,7 @@ namespace 极耳切割
         {
             if (!bStart)
             {
-                CreateMesComm();
+                ReadData();
 
                 //保存mc通讯配置参数
                 var childList = typeof(MesCommParam).GetFields();
@@ -283,8 +272,6 @@ namespace 极耳切割
                 xmlObj.SetParam(childList[paramindex++].Name, mesParam.strPort);
 
                 xmlObj.Save();
-
-                bStart = true;
             }
         }
 
@@ -349,13 +336,50 @@ namespace 极耳切割
             mesParam.strPort = tbx_Port.Text;
         }        
 
+        private void tbx_LaserIP_TextChanged(object sender, EventArgs e)
+        {
+            laserParam.strIP = tbx_LaserIP.Text;
+        }
+
+        private void tbx_LaserPort_TextChanged(object sender, EventArgs e)
+        {
+            laserParam.strPort = tbx_LaserPort.Text;
+        }
+
+        TcpConnect laserConn;
+
         private void btn_LaserConnStart_Click(object sender, EventArgs e)
         {
+            laserConn = new TcpConnect();
+            laserConn.entity.ip = laserParam.strIP;
+            laserConn.entity.port = laserParam.strPort;
+            laserConn.ConnSucceed += () => { };
+            laserConn.ConnError += () => { };
+            laserConn.GetData += (data) => Invoke(new Action(() => rtbx_ConnLaserMsg.AppendText("接收：" + IPGCommForm.ToHex(data) + "\r\n")));
+            bool bConn = laserConn.ClientConnect();
+
+            //保存激光通讯配置参数
+            var childList = typeof(MesCommParam).GetFields();
+
+            int paramindex = 0;
+            xmlObj2.SetParam(childList[paramindex++].Name, laserParam.strIP);
+            xmlObj2.SetParam(childList[paramindex++].Name, laserParam.strPort);
+
+            xmlObj2.Save();
+
+            if (bConn)
+            {
+                laserConn.ClientSendByte(IPGCommForm.HexToBytes(tbx_CommandByte.Text));
+                rtbx_ConnLaserMsg.AppendText("发送：" + tbx_CommandByte.Text + "\r\n");
+            }
+            else
+                rtbx_ConnLaserMsg.AppendText("连接失败\r\n");
         }
 
         private void btn_Stop2_Click(object sender, EventArgs e)
         {
-
+            if (laserConn != null)
+                laserConn.ClientDisConnect();
         }
 
         private void btn_Laser1Comm_Click(object sender, EventArgs e)

@@ -209,22 +209,21 @@ namespace 极耳切割
         /// </summary>
         private void ReplaceData()
         {
-            if (FormClassParam.fcMarkClass[iCardNum].zenretixTrackPreview != null)
+            if (FormClassParam.fcMarkClass[iCardNum].jmcTrackPreview != null)
             {
-                FormClassParam.fcMarkClass[iCardNum].zenretixTrackPreview.InitParam(iCardNum, true);
+                FormClassParam.fcMarkClass[iCardNum].jmcTrackPreview.InitParam(iCardNum, true);
             }
         }
         private void FuncStaticCut()
         {
-            FormClassParam.fcMarkClass[iCardNum].zenretixTrackPreview.InitParam(iCardNum, true);
+            FormClassParam.fcMarkClass[iCardNum].jmcTrackPreview.InitParam(iCardNum, true);
         }
         #region XML配置文件操作
         private void WriteXML(XMLHelper xml)
         {
-            // Field i of PowerCutParam names the XML entry for the value written beside it. The
-            // order GetFields returns must match the members below, so adding, removing or
-            // reordering public fields in PowerCutParam shifts every name.
-            FieldInfo[] fis = typeof(PowerCutParam).GetFields();
+            // Field i of PowerCutParam, its private backing fields included, names the XML entry
+            // for the value written beside it, in declaration order.
+            FieldInfo[] fis = typeof(PowerCutParam).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             for (int i = 0; i < listCutParams.Count; i++)
             {
                 // Each segment's values are stored under its strName, so two segments with the
@@ -263,7 +262,7 @@ namespace 极耳切割
             // This reduces to speed*100/(fSpotDiameter*(100-overlap)). With speed 2, spot 0.05 and
             // overlap 60 it gives 100. An overlap of 100 divides by zero, which for float yields
             // infinity, not an exception.
-            return speed * 1000 * 100 / FormClassParam.fcMarkClass[iCardNum].zenretixLaserTypeParam.fSpotDiameter / (100 - overlap) / 1000;
+            return speed * 1000 * 100 / FormClassParam.fcMarkClass[iCardNum].jmcLaserTypeParam.fSpotDiameter / (100 - overlap) / 1000;
         }
         private float PowerConversion(float fre, float energy)
         {
@@ -290,7 +289,7 @@ namespace 极耳切割
             float fOverlap = cp.fOverlap;               //重叠率
             float fPower = cp.fEnergy;                  //能量
             float fSpeed = cp.fSpeed;                   //速度
-            float fSpotDiameter = FormClassParam.fcMarkClass[iCardNum].zenretixLaserTypeParam.fSpotDiameter;
+            float fSpotDiameter = FormClassParam.fcMarkClass[iCardNum].jmcLaserTypeParam.fSpotDiameter;
 
             #region 先算最大重叠率：限制能量和频率的则按能量限制；限制速度的则按速度限制
             if (fPower != 0 && fSpeed != 0)
@@ -359,7 +358,7 @@ namespace 极耳切割
         {
             // Inverse of FreConversion: speed 2, spot 0.05 and fre 100 give 100 - 40 = 60. A
             // frequency of 0 yields negative infinity, not an exception.
-            return 100 - speed * 1000 * 100 / FormClassParam.fcMarkClass[iCardNum].zenretixLaserTypeParam.fSpotDiameter / fre / 1000;
+            return 100 - speed * 1000 * 100 / FormClassParam.fcMarkClass[iCardNum].jmcLaserTypeParam.fSpotDiameter / fre / 1000;
         }
         private float EnergyConversion(float fre, float power)
         {
@@ -381,7 +380,7 @@ namespace 极耳切割
             float fOverlap = cp.fOverlap;               //重叠率
             float fPower = cp.fEnergy;                  //能量
             float fSpeed = cp.fSpeed;                   //速度
-            float fSpotDiameter = FormClassParam.fcMarkClass[iCardNum].zenretixLaserTypeParam.fSpotDiameter;
+            float fSpotDiameter = FormClassParam.fcMarkClass[iCardNum].jmcLaserTypeParam.fSpotDiameter;
 
             // This direction takes fFre and fPower as given and derives overlap and energy from
             // them, the reverse of DataConversion. The two limits are fixed values, which the
@@ -442,7 +441,7 @@ namespace 极耳切割
         private void LBParamShow()
         {
             // The height limit is read from the section at iBeginSection each time this is shown.
-            fHLimit = FormClassParam.fcMarkClass[iCardNum].zenretixJiErSizeParams[FormClassParam.fcMarkClass[iCardNum].zenretixJiPianParam2.iBeginSection].fJierHeight;
+            fHLimit = FormClassParam.fcMarkClass[iCardNum].jmcJiErSizeParams[FormClassParam.fcMarkClass[iCardNum].jmcJiPianParam2.iBeginSection].fJierHeight;
             DataConversion(ref cpLB);
             listCutParams[(int)PowerCutStyle.LB] = cpLB;
             label_LBOverlapLimit.Text = "O:" + cpLB.fOverlapMax.ToString() + "%";
@@ -500,7 +499,7 @@ namespace 极耳切割
         }
         private void RBParamShow()
         {
-            fHLimit = FormClassParam.fcMarkClass[iCardNum].zenretixJiErSizeParams[FormClassParam.fcMarkClass[iCardNum].zenretixJiPianParam2.iBeginSection].fJierHeight;
+            fHLimit = FormClassParam.fcMarkClass[iCardNum].jmcJiErSizeParams[FormClassParam.fcMarkClass[iCardNum].jmcJiPianParam2.iBeginSection].fJierHeight;
             DataConversion(ref cpRB);
             listCutParams[(int)PowerCutStyle.RB] = cpRB;
             label_RBOverlapLimit.Text = "O:" + cpRB.fOverlapMax.ToString() + "%";

@@ -1164,7 +1164,9 @@ namespace 极耳切割
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-
+            FormClassParam.fcMarkClass[iCardNum].jmcCutParamList = new System.Collections.Generic.List<PowerCutParam>();
+            FormXmlManager.LoadPowerParam(FormClassParam.fcMarkClass[iCardNum].jmcPPPath, ref FormClassParam.fcMarkClass[iCardNum].jmcCutParamList);
+            InitParam(iCardNum);
         }
 
         private void button1_ClientSizeChanged(object sender, EventArgs e)

@@ -2,10 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HslCommunication.Core.Device;
-using NModbus;
-using Spire.Xls;
-using 极耳切割.Modbus.TCP.table;
 
 namespace 极耳切割
 {

@@ -184,10 +184,10 @@ namespace 极耳切割
 
         private void WriteXML(XMLHelper xml)
         {
-            // The indexes below assume GetFields lists PowerCutParam's public fields in the same
-            // order these values are written; adding or moving a field changes which XML key each
+            // The indexes below follow PowerCutParam's fields, its private backing fields
+            // included, in declaration order; adding or moving a field changes which XML key each
             // value is stored under.
-            FieldInfo[] fi1 = typeof(PowerCutParam).GetFields();
+            FieldInfo[] fi1 = typeof(PowerCutParam).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             for (int i = 0; i < listCutParams.Count; i++)
             {
                 // Every value is keyed by the segment's strName, so two segments with the same

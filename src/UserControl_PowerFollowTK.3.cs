@@ -1,6 +1,3 @@
-using HslCommunication;
-using HslCommunication.Profinet.Siemens;
-using Spire.Xls;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

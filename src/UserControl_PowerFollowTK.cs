@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Threading;
 using System.Xml.XPath;
-using BrameRix;
 using System.Drawing.Drawing2D;
 
 namespace 极耳切割

@@ -1,19 +1,12 @@
-using NorneRaUser;
-using Log;
-using Shape.Arc;
-using Shape.Element;
-using Shape.Line;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using static Shape.Arc.Arc;
-using static Shape.Element.Element;
-using static Shape.Line.MyLine;
 
 namespace 极耳切割
 {
+    using LogType = Log.LogType;
     public partial class UserControl_PowerFollowTK1 : UserControl
     {
         bool pulleyStop = false;
@@ -115,52 +108,52 @@ namespace 极耳切割
             // back into the matching cp field. NumericUpDown throws if a stored value lies outside
             // the box's Minimum/Maximum of ±100000.
             chbx_TJCutEnable.Checked = cpTJ.BUser;
-            numUD_TJPowerPercent.Value = (decimal)cpTJ.fPower;
+            numUD_TJPowerPercent.Value = (decimal)cpTJ.fPowerPercent;
             numUD_TJFrequency.Value = (decimal)cpTJ.fFre;
             numUD_TJSpeedM.Value = (decimal)cpTJ.FSpeedM;
 
             numUD_LJH.Value = (decimal)cpLJ.FHeight;
-            numUD_LJPowerPercent.Value = (decimal)cpLJ.fPower;
+            numUD_LJPowerPercent.Value = (decimal)cpLJ.fPowerPercent;
             numUD_LJFrequency.Value = (decimal)cpLJ.fFre;
             numUD_LJSpeedM.Value = (decimal)cpLJ.FSpeedM;
 
             numUD_LSH.Value = (decimal)cpLS.FHeight;
-            numUD_LSPowerPercent.Value = (decimal)cpLS.fPower;
+            numUD_LSPowerPercent.Value = (decimal)cpLS.fPowerPercent;
             numUD_LSFrequency.Value = (decimal)cpLS.fFre;
             numUD_LSSpeedM.Value = (decimal)cpLS.FSpeedM;
 
             numUD_LBH.Value = (decimal)cpLB.FHeight;
-            numUD_LBPowerPercent.Value = (decimal)cpLB.fPower;
+            numUD_LBPowerPercent.Value = (decimal)cpLB.fPowerPercent;
             numUD_LBFrequency.Value = (decimal)cpLB.fFre;
             numUD_LBSpeedM.Value = (decimal)cpLB.FSpeedM;
 
-            numUD_LLPowerPercent.Value = (decimal)cpLL.fPower;
+            numUD_LLPowerPercent.Value = (decimal)cpLL.fPowerPercent;
             numUD_LLFrequency.Value = (decimal)cpLL.fFre;
             numUD_LLSpeedM.Value = (decimal)cpLL.FSpeedM;
 
-            numUD_MHPowerPercent.Value = (decimal)cpMH.fPower;
+            numUD_MHPowerPercent.Value = (decimal)cpMH.fPowerPercent;
             numUD_MHFrequency.Value = (decimal)cpMH.fFre;
             numUD_MHSpeedM.Value = (decimal)cpMH.FSpeedM;
 
 
             chbx_RJDefaultEn.Checked = cpRJ.BUser;
             numUD_RJH.Value = (decimal)cpRJ.FHeight;
-            numUD_RJPowerPercent.Value = (decimal)cpRJ.fPower;
+            numUD_RJPowerPercent.Value = (decimal)cpRJ.fPowerPercent;
             numUD_RJFrequency.Value = (decimal)cpRJ.fFre;
             numUD_RJSpeedM.Value = (decimal)cpRJ.FSpeedM;
 
             numUD_RSH.Value = (decimal)cpRS.FHeight;
-            numUD_RSPowerPercent.Value = (decimal)cpRS.fPower;
+            numUD_RSPowerPercent.Value = (decimal)cpRS.fPowerPercent;
             numUD_RSFrequency.Value = (decimal)cpRS.fFre;
             numUD_RSSpeedM.Value = (decimal)cpRS.FSpeedM;
 
 
             numUD_RBH.Value = (decimal)cpRB.FHeight;
-            numUD_RBPowerPercent.Value = (decimal)cpRB.fPower;
+            numUD_RBPowerPercent.Value = (decimal)cpRB.fPowerPercent;
             numUD_RBFrequency.Value = (decimal)cpRB.fFre;
             numUD_RBSpeedM.Value = (decimal)cpRB.FSpeedM;
 
-            numUD_RLPowerPercent.Value = (decimal)cpRL.fPower;
+            numUD_RLPowerPercent.Value = (decimal)cpRL.fPowerPercent;
             numUD_RLFrequency.Value = (decimal)cpRL.fFre;
             numUD_RLSpeedM.Value = (decimal)cpRL.FSpeedM;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using TKMarkCardAPI;
 
 namespace 极耳切割
 {

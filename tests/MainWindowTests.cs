@@ -1,0 +1,154 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using 极耳切割.Forms;
+
+namespace 极耳切割.Tests
+{
+    /// <summary>
+    /// One main window for the whole run, started as Program.Main starts it, from a start folder
+    /// that holds only the shipped default scheme.
+    /// </summary>
+    public static class MainWindow
+    {
+        public static readonly string[] Settings = { "AdvanceSettingParam.xml", "DeviceParam.xml", "JierSizeParam.xml", "SchemePath.xml" };
+        private static TKForm form;
+
+        public static TKForm Form
+        {
+            get
+            {
+                if (form == null)
+                {
+                    string start = Application.StartupPath;
+                    foreach (string file in Settings.Concat(new[] { "MesParamPath.xml", "LaserParamPath.xml" }))
+                    {
+                        File.Delete(Path.Combine(start, file));
+                    }
+                    foreach (string file in Directory.GetFiles(Path.Combine(start, "JiErProjects", "Test"), "*.xml", SearchOption.AllDirectories))
+                    {
+                        File.Delete(file);
+                    }
+                    Directory.CreateDirectory(Path.Combine(start, "JiErProjects", "Test", "Project1"));
+                    Directory.CreateDirectory(Path.Combine(start, "JiErProjects", "Test", "Project2"));
+                    form = new TKForm();
+                    form.Show();
+                    Application.DoEvents();
+                }
+                return form;
+            }
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Pumps the UI thread until the condition holds or the time is up.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+    }
+
+    public class MainWindowTests
+    {
+        [Fact]
+        public void Start_OnAnEmptyFolder_WritesTheSettings_AndOpensBothCards()
+        {
+            TKForm form = MainWindow.Form;
+
+            foreach (string file in MainWindow.Settings)
+            {
+                Assert.True(File.Exists(Path.Combine(Application.StartupPath, file)), file);
+            }
+            Assert.Equal(@"\JiErProjects\Test", FormClassParam.fcLastPath);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "JiErProjects", "Test", "Project2", "PowerParam.xml")));
+            Assert.True(form.bReady1 && form.bReady2);
+            Assert.Same(form, FormClassParam.fcTKForm);
+            Assert.NotEmpty(FormClassParam.fcMarkClass[0].jmcJiErSizeParams);
+            RichTextBox messages = MainWindow.Find<RichTextBox>(form, "rtbx_Message");
+            Assert.True(MainWindow.WaitFor(() => messages.Text.Contains("PCI卡1初始化成功")), messages.Text);
+        }
+
+        [Theory]
+        [InlineData("button_SystemSetting", "SystemParamSetting", "RichTextBox")]
+        [InlineData("button_TabsParams", "TabsForm", "UserControl_JiPianSetting")]
+        [InlineData("button_CutParams", "CutParamsForm", "UserControl_PowerFollowTK1")]
+        [InlineData("button_MarkHoleParams", "MarkHoleForm", "UserControl_MarkHoleSetting")]
+        [InlineData("button_AltSettings", "OtherSettingForm", "PropertyGrid")]
+        [InlineData("button_MesComm", "MesCommForm", "UserControl_MesComm")]
+        [InlineData("button_Preview", "TrackPreviewForm", "UserControl_TrackPreview")]
+        public void NavigationButton_OpensItsFormWithThePanelInside(string button, string formType, string panelType)
+        {
+            TKForm form = MainWindow.Form;
+            MainWindow.Find<Button>(form, button).PerformClick();
+            Application.DoEvents();
+
+            Form page = MainWindow.Find<Panel>(form, "panel_Main").Controls.OfType<Form>().Single(f => f.Visible);
+            Assert.Equal(formType, page.GetType().Name);
+            Assert.Contains(Descendants(page), c => c.GetType().Name == panelType);
+            Assert.Same(page, WD_UI_NativeMethods.activeForm);
+        }
+
+        [Fact]
+        public void StatusShow_FromAWorkerThread_ReachesTheCardsLabel()
+        {
+            TKForm form = MainWindow.Form;
+            Thread worker = new Thread(() => form.StatusShow("运行中", System.Drawing.Color.Green, 1));
+            worker.Start();
+            worker.Join();
+
+            Label label = MainWindow.Find<Label>(form, "lbl_Status2");
+            Assert.True(MainWindow.WaitFor(() => label.Text.Contains("运行中")), label.Text);
+            Assert.Equal(System.Drawing.Color.Green, label.ForeColor);
+        }
+
+        [Fact]
+        public void ImportScheme_CopiesTheFolder_AndPointsSchemePathAtIt()
+        {
+            TKForm form = MainWindow.Form;
+            string source = Path.Combine(Path.GetTempPath(), "方案" + Guid.NewGuid().ToString("N"));
+            FormClassParam.CopyFolder(Path.Combine(Application.StartupPath, "JiErProjects", "Test"), source);
+            try
+            {
+                Assert.Equal(0, form.ImportScheme(source));
+
+                string scheme = @"\JiErProjects\" + Path.GetFileName(source);
+                Assert.Equal(scheme, FormClassParam.fcLastPath);
+                Assert.Equal(scheme, new XMLHelper(Application.StartupPath + "\\SchemePath.xml").ReadChildNode()[0]);
+                Assert.True(File.Exists(Application.StartupPath + scheme + "\\等间距极耳.xlsx"));
+                Assert.Equal(Application.StartupPath + scheme + "\\Project2", FormClassParam.fcMarkClass[1].jmcSchemePath);
+            }
+            finally
+            {
+                FormClassParam.fcLastPath = @"\JiErProjects\Test";
+                XMLHelper xml = new XMLHelper(Application.StartupPath + "\\SchemePath.xml");
+                xml.SetParam("SchemePath", FormClassParam.fcLastPath);
+                xml.Save();
+                for (int i = 0; i < 2; i++)
+                {
+                    FormClassParam.fcMarkClass[i].InitParam(Application.StartupPath + FormClassParam.fcLastPath + "\\Project" + (i + 1));
+                }
+                Directory.Delete(source, true);
+                Directory.Delete(Application.StartupPath + @"\JiErProjects\" + Path.GetFileName(source), true);
+            }
+        }
+
+        private static Control[] Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c))).ToArray();
+        }
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Spire.Xls;
+using Xunit;
+
+namespace 极耳切割.Tests
+{
+    /// <summary>
+    /// Each settings panel on a settings folder the test makes, set up as TKForm sets it up:
+    /// InitMainProcess on the folder, each card's InitParam on its ProjectN folder, the workbook,
+    /// card 0's tab panel first (it fills jmcJiErSizeParams), then the panel. InitParams (the
+    /// machine-wide settings) runs once a process, and the main window the other tests start has
+    /// run it.
+    /// </summary>
+    public class PanelTests
+    {
+        private const string Plain = "1,50,10,0,18,60,1,1,1,1,0";
+        private static readonly string[] Header = { "序号", "L", "H", "N", "M", "A", "LTR", "RTR", "LBR", "RBR", "ILM", "LA-R", "LLL", "LRL" };
+        private string root;
+
+        private string Project(int card) => root + FormClassParam.fcLastPath + "\\Project" + (card + 1);
+        private string Excel => root + FormClassParam.fcLastPath + FormClassParam.fcExcelPath;
+
+        /// <summary>
+        /// Makes the folder with the given tab mode and card 0's rows (comma-separated cells) and
+        /// sets it up. The main window is the one the other tests start: the panels' worker threads
+        /// read Params.Form.main.
+        /// </summary>
+        private void Start(TabMode mode, params string[] rows)
+        {
+            TKForm main = MainWindow.Form;
+            root = Path.Combine(Path.GetTempPath(), "PanelTests" + Guid.NewGuid().ToString("N"));
+            string scheme = Path.Combine(root, "JiErProjects", "Test");
+            Directory.CreateDirectory(Path.Combine(scheme, "Project1"));
+            Directory.CreateDirectory(Path.Combine(scheme, "Project2"));
+            File.WriteAllText(Path.Combine(scheme, "ExcelPath.xml"), "<Config><ExcelPath>\\等间距极耳.xlsx</ExcelPath><TabMode>" + (int)mode + "</TabMode></Config>");
+            string book = Path.Combine(scheme, "等间距极耳.xlsx");
+            File.Copy(Path.Combine(Application.StartupPath, "JiErProjects", "Test", "等间距极耳.xlsx"), book);
+            ExcelHelper eh = new ExcelHelper(book);
+            eh.sheet1.DeleteRow(1, eh.sheet1.Rows.Length);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                string[] cells = rows[r].Split(',');
+                for (int c = 0; c < cells.Length; c++)
+                {
+                    eh.sheet1.Range[1, c + 1].Value = Header[c];
+                    eh.sheet1.Range[r + 2, c + 1].Value = cells[c];
+                }
+            }
+            Assert.Equal(0, eh.Save());
+
+            FormClassParam.InitMainProcess(root);
+            for (int i = 0; i < 2; i++)
+            {
+                FormClassParam.fcMarkClass[i].InitParam(Project(i));
+            }
+            TabPanel();
+            for (int i = 0; i < 2; i++)
+            {
+                FormClassParam.fcMarkClass[i].jmcPfpForm = new PowerFreParamForm(i);
+            }
+        }
+
+        private UserControl_JiPianSetting TabPanel()
+        {
+            UserControl_JiPianSetting tabs = Host(new UserControl_JiPianSetting());
+            tabs.InitParam(0, new ExcelHelper(Excel), Excel);
+            return tabs;
+        }
+
+        /// <summary>
+        /// What a restart does for card 0: its parameters read again from its folder.
+        /// </summary>
+        private void Reload()
+        {
+            FormClassParam.fcMarkClass[0].InitParam(Project(0));
+        }
+
+        private static T Host<T>(T panel) where T : Control
+        {
+            Form form = new Form { Width = 1400, Height = 900 };
+            form.Controls.Add(panel);
+            form.Show();
+            Application.DoEvents();
+            return panel;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control => MainWindow.Find<T>(parent, name);
+
+        private static void Confirm(Control panel)
+        {
+            Button confirm = Find<Button>(panel, "btn_Confirm");
+            confirm.PerformClick();
+            Assert.True(MainWindow.WaitFor(() => confirm.Enabled));
+        }
+
+        [Fact]
+        public void EnergyModePanel_Confirm_IsShownAfterAReload()
+        {
+            Start(TabMode.常规极耳, Plain);
+            UserControl_PowerFollowSetting panel = Host(new UserControl_PowerFollowSetting());
+            panel.InitParam(0);
+            Find<CheckBox>(panel, "chbx_TJCutEnable").Checked = true;
+            Find<NumericUpDown>(panel, "numUD_TJSpeedM").Value = 0.05m;
+            Confirm(panel);
+
+            Reload();
+            UserControl_PowerFollowSetting fresh = Host(new UserControl_PowerFollowSetting());
+            fresh.InitParam(0);
+            Assert.True(Find<CheckBox>(fresh, "chbx_TJCutEnable").Checked);
+            Assert.Equal(0.05m, Find<NumericUpDown>(fresh, "numUD_TJSpeedM").Value);
+        }
+
+        [Fact]
+        public void PowerModePanel_Confirm_ShowsThePowerPercentAfterAReload()
+        {
+            Start(TabMode.常规极耳, Plain);
+            UserControl_PowerFollowTK1 panel = Host(new UserControl_PowerFollowTK1());
+            panel.InitParam(0);
+            Find<NumericUpDown>(panel, "numUD_TJPowerPercent").Value = 55m;
+            Find<NumericUpDown>(panel, "numUD_TJFrequency").Value = 300m;
+            Confirm(panel);
+
+            Reload();
+            UserControl_PowerFollowTK1 fresh = Host(new UserControl_PowerFollowTK1());
+            fresh.InitParam(0);
+            Assert.Equal(55m, Find<NumericUpDown>(fresh, "numUD_TJPowerPercent").Value);
+            Assert.Equal(300m, Find<NumericUpDown>(fresh, "numUD_TJFrequency").Value);
+        }
+
+        [Fact]
+        public void TabTable_LadderRows_Confirm_AreShownAfterAReload()
+        {
+            try
+            {
+                Start(TabMode.阶梯极耳, Plain + ",1,5,5", "2,51,10,0,18,60,1,1,1,1,0,1,5,5");
+                Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
+                UserControl_JiPianSetting panel = TabPanel();
+                DataTable shown = (DataTable)Find<DataGridView>(panel, "DGView").DataSource;
+                shown.Rows[1][2] = "12";
+                shown.Rows[1][12] = "6";
+                Confirm(panel);
+
+                UserControl_JiPianSetting fresh = TabPanel();
+                shown = (DataTable)Find<DataGridView>(fresh, "DGView").DataSource;
+                Assert.Equal("6", shown.Rows[1][12].ToString());
+                Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
+                Assert.Equal(12f, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[1].fJierHeight);
+            }
+            finally
+            {
+                // The main window writes the mode it holds into a scheme that has none.
+                FormClassParam.fcTabMode = TabMode.常规极耳;
+            }
+        }
+
+        [Fact]
+        public void TabTable_DeletingATab_LeavesNoStaleRowInTheWorkbook()
+        {
+            Start(TabMode.常规极耳, Plain, "2,51,10,0,18,60,1,1,1,1,0", "3,52,10,0,18,60,1,1,1,1,0");
+            UserControl_JiPianSetting panel = TabPanel();
+            // The tab leaves the table the grid shows (Mono's grid drops only its own row).
+            ((DataTable)Find<DataGridView>(panel, "DGView").DataSource).Rows.RemoveAt(1);
+            Confirm(panel);
+
+            DataTable saved = new ExcelHelper(Excel).sheet1.ExportDataTable();
+            Assert.Equal(new[] { "50", "52" }, saved.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
+        }
+
+        [Fact]
+        public void MarkHolePanel_Confirm_IsShownAfterAReload()
+        {
+            Start(TabMode.常规极耳, Plain);
+            UserControl_MarkHoleSetting panel = Host(new UserControl_MarkHoleSetting());
+            panel.InitParam(0);
+            Find<CheckBox>(panel, "chBox_MarkHoleEn").Checked = true;
+            Find<NumericUpDown>(panel, "numUD_FrontDis").Value = 20m;
+            Find<NumericUpDown>(panel, "numUD_MHDepth").Value = 2.5m;
+            Confirm(panel);
+
+            Reload();
+            UserControl_MarkHoleSetting fresh = Host(new UserControl_MarkHoleSetting());
+            fresh.InitParam(0);
+            Assert.True(Find<CheckBox>(fresh, "chBox_MarkHoleEn").Checked);
+            Assert.Equal(20m, Find<NumericUpDown>(fresh, "numUD_FrontDis").Value);
+            Assert.Equal(2.5m, Find<NumericUpDown>(fresh, "numUD_MHDepth").Value);
+        }
+
+        [Fact]
+        public void LadderForm_SavesAndReloadsLadderParam()
+        {
+            Start(TabMode.常规极耳, Plain);
+            PowerFreParamForm form = FormClassParam.fcMarkClass[0].jmcPfpForm;
+            form.Show();
+            Find<NumericUpDown>(form, "numUD_FirstPipeS").Value = 30m;
+            Find<NumericUpDown>(form, "numUD_ThirdPowerM").Value = 0.8m;
+            Find<NumericUpDown>(form, "numUD_MinFreMH").Value = 250m;
+            Find<Button>(form, "btn_Confirm").PerformClick();
+            Assert.True(File.Exists(Path.Combine(root, "JiErProjects", "Test", "Project1", "LadderParam.xml")));
+
+            Reload();
+            Assert.Equal(0.8f, FormClassParam.fcMarkClass[0].jmcLadderParam.fThirdPowerM);
+            PowerFreParamForm fresh = new PowerFreParamForm(0);
+            fresh.Show();
+            Assert.Equal(30m, Find<NumericUpDown>(fresh, "numUD_FirstPipeS").Value);
+            Assert.Equal(0.8m, Find<NumericUpDown>(fresh, "numUD_ThirdPowerM").Value);
+            Assert.Equal(250m, Find<NumericUpDown>(fresh, "numUD_MinFreMH").Value);
+        }
+    }
+}
