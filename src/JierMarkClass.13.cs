@@ -13,10 +13,10 @@ namespace 极耳切割
             // 边角的参数   1上1左下2左左上3左
             List<PowerCutParam> listcutParam = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
             // Appends this section's cut entries to objLists in path order. The order is the left
-            // ladder arc and line, then the bottom-left arc, B line, slope, J line and top-left
+            // ladder arcs and line, then the bottom-left arc, B line, slope, J line and top-left
             // arc. Next comes the bottom line, optionally with a locating mark. Last come the
-            // top-right arc, J line, slope, B line, bottom-right arc, and the right ladder arc and
-            // line.
+            // top-right arc, J line, slope, B line, bottom-right arc, the right ladder line and
+            // arcs, and the type 6 line back to the offset.
             List<TKPCI_Object> objects = new List<TKPCI_Object>();
             //需要清0，防止带入非0值
             TKPCI_Object obj = new TKPCI_Object { };
@@ -45,6 +45,14 @@ namespace 极耳切割
             // iType 3 entries carry a centre, radius, start and sweep, and iType 1 entries carry
             // line endpoints. obj is reused, so fields set for an earlier shape are still set when
             // a later one is added.
+            obj.iObjectIndex = 0; obj.iType = 3;
+            objects.Add(obj);
+            obj.fCenterPointX1 = paramObj.LeftLadderArc2.fCenterPointX;
+            obj.fCenterPointY1 = paramObj.LeftLadderArc2.fCenterPointY;
+            obj.fR1 = paramObj.LeftLadderArc2.fR;
+            obj.fStartAngle = paramObj.LeftLadderArc2.fStartAngle;
+            obj.fRotAngle = paramObj.LeftLadderArc2.fRotAngle;
+            obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
             obj.iObjectIndex = 0; obj.iType = 3;
             objects.Add(obj);
             //梯形线段1左侧 --3  以Y轴上的圆心为定位点绘制
@@ -657,11 +665,19 @@ namespace 极耳切割
                     objLists.Add(objList);
                 }
             }
-            // The right ladder arc and line share one entry, cut with the B parameter, mirroring
-            // the left pair at the start.
+            // The right ladder line and arcs share one entry, cut with the B parameter, mirroring
+            // the left group at the start.
             pen.fSpeed = paramList.fRBParam.fSpeed;
             objList.iWave = paramList.fRBParam.iWave;
             objects.Clear();
+            //梯形线段1右侧 --3  以Y轴上的圆心为定位点绘制
+            obj.fLineStartPointX = paramObj.RightLadderLine.dStartX;
+            obj.fLineStartPointY = paramObj.RightLadderLine.dStartY;
+            obj.fLineEndPointX = paramObj.RightLadderLine.dEndX;
+            obj.fLineEndPointY = paramObj.RightLadderLine.dEndY;
+            obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
+            obj.iObjectIndex = 0; obj.iType = 1;
+            objects.Add(obj);
             //梯形圆角1的右侧 --3 以Y轴上的圆心为定位点绘制
             obj.fCenterPointX1 = paramObj.RightLadderArc1.fCenterPointX;
             obj.fCenterPointY1 = paramObj.RightLadderArc1.fCenterPointY;
@@ -671,16 +687,30 @@ namespace 极耳切割
             obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
             obj.iObjectIndex = 0; obj.iType = 3;
             objects.Add(obj);
-            //梯形线段1右侧 --3  以Y轴上的圆心为定位点绘制
-            obj.fLineStartPointX = paramObj.RightLadderLine.dStartX;
-            obj.fLineStartPointY = paramObj.RightLadderLine.dStartY;
-            obj.fLineEndPointX = paramObj.RightLadderLine.dEndX;
-            obj.fLineEndPointY = paramObj.RightLadderLine.dEndY;
+            obj.fCenterPointX1 = paramObj.RightLadderArc2.fCenterPointX;
+            obj.fCenterPointY1 = paramObj.RightLadderArc2.fCenterPointY;
+            obj.fR1 = paramObj.RightLadderArc2.fR;
+            obj.fStartAngle = paramObj.RightLadderArc2.fStartAngle;
+            obj.fRotAngle = paramObj.RightLadderArc2.fRotAngle;
             obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
-            obj.iObjectIndex = 0; obj.iType = 1;
+            obj.iObjectIndex = 0; obj.iType = 3;
             objects.Add(obj);
             objList.obj = objects.ToArray();
             objList.iObjectCounts = objects.Count();
+            objLists.Add(objList);
+            //下边
+            pen.fSpeed = paramList.fRLParam.fSpeed;
+            objects.Clear();
+            obj.fLineStartPointX = jmcOpticParam.fOffsetX + jmcJiErSizeParams[index].fJierBackLine;
+            obj.fLineStartPointY = jmcOpticParam.fOffsetY;
+            obj.fLineEndPointX = jmcOpticParam.fOffsetX;
+            obj.fLineEndPointY = jmcOpticParam.fOffsetY;
+            obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
+            obj.iObjectIndex = 0; obj.iType = 6;
+            objects.Add(obj);
+            objList.obj = objects.ToArray();
+            objList.iObjectCounts = 1;
+            objList.iWave = 5;
             objLists.Add(objList);
         }
 

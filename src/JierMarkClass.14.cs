@@ -25,6 +25,7 @@ namespace 极耳切割
             // 1, 2 and 3 hold the left equal, slant and difference heights; 6, 7 and 8 hold the
             // right ones. All reads and the mirror writes below use jmcCutParamList1;
             // jmcCutParamList is only handed to JiErSectionParam.
+            // A type 6 return line to the offset ends the section, after the right compensation.
             List<PowerCutParam> jmcCutParamList1 = FormClassParam.Clone<PowerCutParam>(jmcCutParamList);
             List<TKPCI_Object> objs = new List<TKPCI_Object>();
             TKPCI_Object obj = new TKPCI_Object();
@@ -979,6 +980,22 @@ namespace 极耳切割
             objs.Add(obj);
             objList.obj = objs.ToArray();//追加梯形台右侧补偿
             objList.iObjectCounts = objs.Count();
+            objLists.Add(objList);
+            pen.fSpeed = jmcSectionParam.fLLParam.fSpeed;
+            objList.iWave = jmcSectionParam.fLLParam.iWave;
+            objs.Clear();
+            obj.fLineStartPointX = jmcOpticParam.fOffsetX + jmcJiErSizeParams[index].fJierBackLine;
+            obj.fLineStartPointY = jmcOpticParam.fOffsetY;
+            obj.fLineEndPointX = jmcOpticParam.fOffsetX;
+            obj.fLineEndPointY = jmcOpticParam.fOffsetY;
+            obj.Pen.fPower = pen.fPower;
+            obj.Pen.fFreq = pen.fFreq;
+            obj.Pen.fSpeed = pen.fSpeed;
+            obj.iObjectIndex = 0;
+            obj.iType = 6;
+            objs.Add(obj);
+            objList.obj = objs.ToArray();
+            objList.iObjectCounts = 1;
             objLists.Add(objList);
 
             #endregion

@@ -13,6 +13,8 @@ namespace 极耳切割
         {
             Text = "系统设置";
             Controls.Add(rtbx_MainMessage);
+            // Hosted in the main window's panel; the handle lets other threads post messages.
+            TopLevel = false;
             CreateHandle();
         }
 

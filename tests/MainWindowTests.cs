@@ -15,6 +15,7 @@ namespace 极耳切割.Tests
     public static class MainWindow
     {
         public static readonly string[] Settings = { "AdvanceSettingParam.xml", "DeviceParam.xml", "JierSizeParam.xml", "SchemePath.xml" };
+        public static readonly string[] Shipped = { "OtherSettingParam.xml", "LensCalParam.xml", "JiPianParam.xml" };
         private static TKForm form;
 
         public static TKForm Form
@@ -28,12 +29,12 @@ namespace 极耳切割.Tests
                     {
                         File.Delete(Path.Combine(start, file));
                     }
+                    // The scheme keeps only the settings it ships with.
                     foreach (string file in Directory.GetFiles(Path.Combine(start, "JiErProjects", "Test"), "*.xml", SearchOption.AllDirectories))
                     {
-                        File.Delete(file);
+                        if (!Shipped.Contains(Path.GetFileName(file)))
+                            File.Delete(file);
                     }
-                    Directory.CreateDirectory(Path.Combine(start, "JiErProjects", "Test", "Project1"));
-                    Directory.CreateDirectory(Path.Combine(start, "JiErProjects", "Test", "Project2"));
                     form = new TKForm();
                     form.Show();
                     Application.DoEvents();
@@ -143,6 +144,37 @@ namespace 极耳切割.Tests
                 }
                 Directory.Delete(source, true);
                 Directory.Delete(Application.StartupPath + @"\JiErProjects\" + Path.GetFileName(source), true);
+            }
+        }
+
+        [Fact]
+        public void Start_WithInputs0And3_SendsTheBuiltChunksToTheCard_AndStopEndsTheLoop()
+        {
+            TKForm form = MainWindow.Form;
+            string dir = Path.Combine(Path.GetTempPath(), "card" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // Card 0: input 0 enables it and input 3 starts cutting; card 1 stays disabled.
+            File.WriteAllText(Path.Combine(dir, "inputs"), "9\n0\n");
+            Environment.SetEnvironmentVariable("TK_PCI_INPUTS", Path.Combine(dir, "inputs"));
+            Environment.SetEnvironmentVariable("TK_PCI_DIR", dir);
+            try
+            {
+                MainWindow.Find<Button>(form, "btn_Start").PerformClick();
+
+                Label status = MainWindow.Find<Label>(form, "lbl_Status1");
+                Assert.True(MainWindow.WaitFor(() => status.Text.Contains("运行中"), 10000), status.Text);
+                Assert.False(form.bReady1);
+                string sent = Path.Combine(dir, "card0.bin");
+                Assert.True(MainWindow.WaitFor(() => File.Exists(sent) && new FileInfo(sent).Length > 0, 10000));
+                Assert.Equal(0, new FileInfo(sent).Length % 512);
+
+                MainWindow.Find<Button>(form, "btn_Stop").PerformClick();
+                Assert.True(MainWindow.WaitFor(() => form.bReady1 && form.bReady2, 10000));
+            }
+            finally
+            {
+                File.WriteAllText(Path.Combine(dir, "inputs"), "0\n0\n");
+                Environment.SetEnvironmentVariable("TK_PCI_DIR", null);
             }
         }
 

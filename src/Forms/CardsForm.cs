@@ -10,6 +10,8 @@ namespace 极耳切割.Forms
         public CardsForm()
         {
             InitializeComponent();
+            // Always hosted in the main window's panel, never a window of its own.
+            TopLevel = false;
         }
 
         protected T AddCard<T>(int card, T control) where T : Control
