@@ -56,35 +56,22 @@ namespace 极耳切割.Tests
         [Fact]
         public void MesSlave_ListensOnAnEmptyFolder_ServesWritePoint_AndShowsWrittenRegisters()
         {
-            File.Delete(Application.StartupPath + "\\MesParamPath.xml");
-            File.Delete(Application.StartupPath + "\\LaserParamPath.xml");
-            using (var form = new MesCommForm())
-            {
-                form.Show();
-                UserControl_MesComm uc = form.userControl_MesComm1;
-                uc.InitParam();
-                try
-                {
-                    RichTextBox rtbx = Find<RichTextBox>(uc, "rtbx_ConnMsg");
-                    WaitFor(() => rtbx.Text.Contains("激光2参数"));   // first pass of the polling thread is over
+            // The main window starts on an empty folder and runs InitParam of its MES page.
+            MainWindow.Find<Button>(MainWindow.Form, "button_MesComm").PerformClick();
+            UserControl_MesComm uc = FormClassParam.fcMesForm.userControl_MesComm1;
+            RichTextBox rtbx = Find<RichTextBox>(uc, "rtbx_ConnMsg");
 
-                    uc.WritePoint(3, "2.5");
-                    using (var client = new TcpClient("127.0.0.1", 502))
-                    {
-                        NetworkStream s = client.GetStream();
-                        s.ReadTimeout = 5000;
-                        // Read holding registers 6-7: point 3 as a float, high word first.
-                        Assert.Equal(new byte[] { 3, 4, 0x40, 0x20, 0, 0 }, Modbus(s, 3, 0, 6, 0, 2));
-                        // Write registers 0-1 with 1.5.
-                        Assert.Equal(new byte[] { 16, 0, 0, 0, 2 }, Modbus(s, 16, 0, 0, 0, 2, 4, 0x3F, 0xC0, 0, 0));
-                    }
-                    WaitFor(() => rtbx.Text.Contains("基础参数") && rtbx.Text.Contains("1.5,0,0,2.5,0"));
-                }
-                finally
-                {
-                    Find<Button>(uc, "btn_Stop").PerformClick();
-                }
+            uc.WritePoint(3, "2.5");
+            using (var client = new TcpClient("127.0.0.1", 502))
+            {
+                NetworkStream s = client.GetStream();
+                s.ReadTimeout = 5000;
+                // Read holding registers 6-7: point 3 as a float, high word first.
+                Assert.Equal(new byte[] { 3, 4, 0x40, 0x20, 0, 0 }, Modbus(s, 3, 0, 6, 0, 2));
+                // Write registers 0-1 with 1.5.
+                Assert.Equal(new byte[] { 16, 0, 0, 0, 2 }, Modbus(s, 16, 0, 0, 0, 2, 4, 0x3F, 0xC0, 0, 0));
             }
+            WaitFor(() => rtbx.Text.Contains("基础参数") && rtbx.Text.Contains("1.5,0,0,2.5,0"));
         }
 
         [Fact]
@@ -103,7 +90,9 @@ namespace 极耳切割.Tests
                     Find<TextBox>(uc, "tbx_LaserIP").Text = "127.0.0.1";
                     Find<TextBox>(uc, "tbx_LaserPort").Text = port;
                     Find<Button>(uc, "btn_LaserConnStart").PerformClick();
-                    using (TcpClient laser = listener.AcceptTcpClient())
+                    var accept = listener.AcceptTcpClientAsync();
+                    Assert.True(accept.Wait(5000));
+                    using (TcpClient laser = accept.Result)
                     {
                         NetworkStream s = laser.GetStream();
                         s.ReadTimeout = 5000;
