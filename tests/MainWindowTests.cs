@@ -159,16 +159,17 @@ namespace 极耳切割.Tests
             Environment.SetEnvironmentVariable("TK_PCI_DIR", dir);
             try
             {
-                MainWindow.Find<Button>(form, "btn_Start").PerformClick();
+                Panel top = MainWindow.Find<Panel>(form, "panel_Top");
+                MainWindow.Find<Button>(top, "btn_Start").PerformClick();
 
-                Label status = MainWindow.Find<Label>(form, "lbl_Status1");
+                Label status = MainWindow.Find<Label>(top, "lbl_Status1");
                 Assert.True(MainWindow.WaitFor(() => status.Text.Contains("运行中"), 10000), status.Text);
                 Assert.False(form.bReady1);
                 string sent = Path.Combine(dir, "card0.bin");
                 Assert.True(MainWindow.WaitFor(() => File.Exists(sent) && new FileInfo(sent).Length > 0, 10000));
                 Assert.Equal(0, new FileInfo(sent).Length % 512);
 
-                MainWindow.Find<Button>(form, "btn_Stop").PerformClick();
+                MainWindow.Find<Button>(top, "btn_Stop").PerformClick();
                 Assert.True(MainWindow.WaitFor(() => form.bReady1 && form.bReady2, 10000));
             }
             finally
