@@ -545,7 +545,7 @@ namespace 极耳切割
                 //右侧定位区
                 obj.fLineStartPointX = paramObj.LineRight.dStartX;
                 obj.fLineStartPointY = paramObj.LineRight.dStartY;
-                obj.fLineEndPointX = paramObj.LineRight.dEndX - rightLeftXX;
+                obj.fLineEndPointX = paramObj.LineRight.dEndX - rightRightYY;
                 obj.fLineEndPointY = paramObj.LineRight.dEndY + rightRightY;
                 obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
                 obj.iObjectIndex = 0; obj.iType = 1;
@@ -560,9 +560,9 @@ namespace 极耳切割
                 objList.iWave = paramList.fRSParam.iWave;
                 objects.Clear();
                 //右侧斜线
-                obj.fLineStartPointX = paramObj.LineRight.dEndX - rightLeftXX;
+                obj.fLineStartPointX = paramObj.LineRight.dEndX - rightRightYY;
                 obj.fLineStartPointY = paramObj.LineRight.dEndY + rightRightY;
-                obj.fLineEndPointX = paramObj.LineRight.dEndX - rightRightYY;
+                obj.fLineEndPointX = paramObj.LineRight.dEndX - rightLeftXX;
                 obj.fLineEndPointY = paramObj.LineRight.dEndY + rightLeftY;
                 obj.Pen.fPower = pen.fPower; obj.Pen.fFreq = pen.fFreq; obj.Pen.fSpeed = pen.fSpeed;
                 obj.iObjectIndex = 0; obj.iType = 1;
@@ -578,7 +578,7 @@ namespace 极耳切割
                 objList.iWave = paramList.fRBParam.iWave;
                 objects.Clear();
                 //左下角竖线的上部分
-                obj.fLineStartPointX = paramObj.LineRight.dEndX - rightRightYY;
+                obj.fLineStartPointX = paramObj.LineRight.dEndX - rightLeftXX;
                 obj.fLineStartPointY = paramObj.LineRight.dEndY + rightLeftY;
                 obj.fLineEndPointX = paramObj.LineRight.dEndX;
                 obj.fLineEndPointY = paramObj.LineRight.dEndY;

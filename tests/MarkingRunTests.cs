@@ -76,6 +76,7 @@ namespace 极耳切割.Tests
             List<PowerCutParam> savedCut = card.jmcCutParamList;
             OtherSettingParam other = card.jmcOtherSettingParam;
             float[] savedOther = { other.FBaseCutSpeed, other.FJiErCutSpeed, other.FPipelineSpeedMax, other.FCoderMul };
+            int savedHoleType = card.jmcMarkHoleParam.IMHType;
             try
             {
                 // Cutting at 5 m/s on a belt running 60 m/min.
@@ -102,6 +103,16 @@ namespace 极耳切割.Tests
                 Assert.True(Math.Abs(first.X - last.X) < 0.2 && Math.Abs(first.Y - last.Y) < 0.2, first + " " + last);
                 // It leaves the start: at least the tab height is covered.
                 Assert.True(path.Max(p => p.Y) - path.Min(p => p.Y) >= 9, "height");
+                if (mode == TabMode.阶梯极耳)
+                {
+                    // With no mark hole, Section33 (IMHType 1) cuts the same ladder as Section3.
+                    List<PointF> path3 = new List<PointF>(path);
+                    card.jmcMarkHoleParam.IMHType = 1;
+                    card.jmcListPointF.Clear();
+                    card.DatasTransmit(0, true);
+                    Assert.Equal(path3.Count, path.Count);
+                    Assert.True(path3.Zip(path, (a, b) => Math.Abs(a.X - b.X) + Math.Abs(a.Y - b.Y)).Max() < 1e-3, "Section3 and Section33 differ");
+                }
             }
             finally
             {
@@ -109,6 +120,7 @@ namespace 极耳切割.Tests
                 card.jmcJiErSizeParams = savedTable;
                 card.jmcJiPianParam2 = savedJiPian;
                 card.jmcCutParamList = savedCut;
+                card.jmcMarkHoleParam.IMHType = savedHoleType;
                 other.FBaseCutSpeed = savedOther[0];
                 other.FJiErCutSpeed = savedOther[1];
                 other.FPipelineSpeedMax = savedOther[2];
