@@ -13,13 +13,19 @@ namespace 极耳切割.Tests
     /// InitMainProcess on the folder, each card's InitParam on its ProjectN folder, the workbook,
     /// card 0's tab panel first (it fills jmcJiErSizeParams), then the panel. InitParams (the
     /// machine-wide settings) runs once a process, and the main window the other tests start has
-    /// run it.
+    /// run it. What the set-up replaces is put back afterwards, for the tests that use the main
+    /// window's cards.
     /// </summary>
-    public class PanelTests
+    public class PanelTests : IDisposable
     {
         private const string Plain = "1,50,10,0,18,60,1,1,1,1,0";
         private static readonly string[] Header = { "序号", "L", "H", "N", "M", "A", "LTR", "RTR", "LBR", "RBR", "ILM", "LA-R", "LLL", "LRL" };
         private string root;
+        private JierMarkClass[] cards;
+        private string lastPath, excelPath;
+        private TabMode tabMode;
+        private ExcelHelper mainBook;
+        private readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
 
         private string Project(int card) => root + FormClassParam.fcLastPath + "\\Project" + (card + 1);
         private string Excel => root + FormClassParam.fcLastPath + FormClassParam.fcExcelPath;
@@ -32,6 +38,11 @@ namespace 极耳切割.Tests
         private void Start(TabMode mode, params string[] rows)
         {
             TKForm main = MainWindow.Form;
+            cards = (JierMarkClass[])FormClassParam.fcMarkClass.Clone();
+            lastPath = FormClassParam.fcLastPath;
+            excelPath = FormClassParam.fcExcelPath;
+            tabMode = FormClassParam.fcTabMode;
+            mainBook = main.eh;
             root = Path.Combine(Path.GetTempPath(), "PanelTests" + Guid.NewGuid().ToString("N"));
             string scheme = Path.Combine(root, "JiErProjects", "Test");
             Directory.CreateDirectory(Path.Combine(scheme, "Project1"));
@@ -79,9 +90,23 @@ namespace 极耳切割.Tests
             FormClassParam.fcMarkClass[0].InitParam(Project(0));
         }
 
-        private static T Host<T>(T panel) where T : Control
+        public void Dispose()
+        {
+            forms.ForEach(f => f.Dispose());
+            if (cards != null)
+            {
+                Array.Copy(cards, FormClassParam.fcMarkClass, cards.Length);
+                FormClassParam.fcLastPath = lastPath;
+                FormClassParam.fcExcelPath = excelPath;
+                FormClassParam.fcTabMode = tabMode;
+                MainWindow.Form.eh = mainBook;
+            }
+        }
+
+        private T Host<T>(T panel) where T : Control
         {
             Form form = new Form { Width = 1400, Height = 900 };
+            forms.Add(form);
             form.Controls.Add(panel);
             form.Show();
             Application.DoEvents();
@@ -112,6 +137,9 @@ namespace 极耳切割.Tests
             fresh.InitParam(0);
             Assert.True(Find<CheckBox>(fresh, "chbx_TJCutEnable").Checked);
             Assert.Equal(0.05m, Find<NumericUpDown>(fresh, "numUD_TJSpeedM").Value);
+            // The panel refreshes the card's preview about 0.4 s after its inputs last changed;
+            // that must happen while this test's cards are in place.
+            System.Threading.Thread.Sleep(1000);
         }
 
         [Fact]
@@ -134,27 +162,19 @@ namespace 极耳切割.Tests
         [Fact]
         public void TabTable_LadderRows_Confirm_AreShownAfterAReload()
         {
-            try
-            {
-                Start(TabMode.阶梯极耳, Plain + ",1,5,5", "2,51,10,0,18,60,1,1,1,1,0,1,5,5");
-                Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
-                UserControl_JiPianSetting panel = TabPanel();
-                DataTable shown = (DataTable)Find<DataGridView>(panel, "DGView").DataSource;
-                shown.Rows[1][2] = "12";
-                shown.Rows[1][12] = "6";
-                Confirm(panel);
+            Start(TabMode.阶梯极耳, Plain + ",1,5,5", "2,51,10,0,18,60,1,1,1,1,0,1,5,5");
+            Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
+            UserControl_JiPianSetting panel = TabPanel();
+            DataTable shown = (DataTable)Find<DataGridView>(panel, "DGView").DataSource;
+            shown.Rows[1][2] = "12";
+            shown.Rows[1][12] = "6";
+            Confirm(panel);
 
-                UserControl_JiPianSetting fresh = TabPanel();
-                shown = (DataTable)Find<DataGridView>(fresh, "DGView").DataSource;
-                Assert.Equal("6", shown.Rows[1][12].ToString());
-                Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
-                Assert.Equal(12f, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[1].fJierHeight);
-            }
-            finally
-            {
-                // The main window writes the mode it holds into a scheme that has none.
-                FormClassParam.fcTabMode = TabMode.常规极耳;
-            }
+            UserControl_JiPianSetting fresh = TabPanel();
+            shown = (DataTable)Find<DataGridView>(fresh, "DGView").DataSource;
+            Assert.Equal("6", shown.Rows[1][12].ToString());
+            Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
+            Assert.Equal(12f, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[1].fJierHeight);
         }
 
         [Fact]
@@ -194,6 +214,7 @@ namespace 极耳切割.Tests
         {
             Start(TabMode.常规极耳, Plain);
             PowerFreParamForm form = FormClassParam.fcMarkClass[0].jmcPfpForm;
+            forms.Add(form);
             form.Show();
             Find<NumericUpDown>(form, "numUD_FirstPipeS").Value = 30m;
             Find<NumericUpDown>(form, "numUD_ThirdPowerM").Value = 0.8m;
@@ -204,6 +225,7 @@ namespace 极耳切割.Tests
             Reload();
             Assert.Equal(0.8f, FormClassParam.fcMarkClass[0].jmcLadderParam.fThirdPowerM);
             PowerFreParamForm fresh = new PowerFreParamForm(0);
+            forms.Add(fresh);
             fresh.Show();
             Assert.Equal(30m, Find<NumericUpDown>(fresh, "numUD_FirstPipeS").Value);
             Assert.Equal(0.8m, Find<NumericUpDown>(fresh, "numUD_ThirdPowerM").Value);
