@@ -66,6 +66,7 @@ namespace 极耳切割
             lp.fMinFreMH = (float)numUD_MinFreMH.Value;
             FormClassParam.fcMarkClass[iCardNum].jmcLadderParam = lp;
             FormXmlManager.SaveLadderParam(FormClassParam.fcMarkClass[iCardNum].jmcLPPath, ref lp);
+            FormClassParam.fcMarkClass[iCardNum].SetPower();
             Close();
         }
 

@@ -34,6 +34,8 @@ namespace 极耳切割
             FormClassParam.fcTKForm = this;
             string path = Application.StartupPath;
             FormClassParam.InitParams(path);
+            // The cut panels show overlap and energy when the speed follows the energy.
+            FormClassParam.bModel = FormClassParam.fcAdvanceParam.bEnergySpeedFollow;
             iCardCount = FormClassParam.InitMainProcess(path);
             InitCardParams();
 
@@ -43,13 +45,14 @@ namespace 极耳切割
             {
                 FormClassParam.fcMarkClass[i].jmcPfpForm = new PowerFreParamForm(i);
             }
+            // The preview before the pages whose edits refresh it, so its first run ends first.
+            trackPreviewForm = new TrackPreviewForm();
             cutParamsForm = new CutParamsForm();
             markHoleForm = new MarkHoleForm();
             otherSettingForm = new OtherSettingForm();
             FormClassParam.fcMesForm = new MesCommForm();
             FormClassParam.fcMesForm.userControl_MesComm1.InitParam();
             FormClassParam.fcShowMessageForm = new SystemParamSetting();
-            trackPreviewForm = new TrackPreviewForm();
             bReady1 = iCardCount > 0;
             bReady2 = iCardCount > 1;
             timer_Message.Start();
@@ -115,6 +118,7 @@ namespace 极耳切割
                 {
                     FormClassParam.fcMarkClass[card].ReadIOStatus();
                     SetReady(card, true);
+                    StatusShow("未加工", Color.Red, card);
                 });
                 thMark[card].IsBackground = true;
                 thMark[card].Start();
@@ -206,6 +210,10 @@ namespace 极耳切割
         private void button_Preview_Click(object sender, EventArgs e)
         {
             OpenPage(sender, trackPreviewForm);
+            for (int i = 0; i < 2; i++)
+            {
+                FormClassParam.fcMarkClass[i].jmcTrackPreview.InitParam(i, true);
+            }
         }
 
         private void button_ImportScheme_Click(object sender, EventArgs e)
@@ -237,6 +245,9 @@ namespace 极耳切割
             FormClassParam.ExcelPathInit(Application.StartupPath + scheme);
             InitCardParams();
             tabsForm.InitParam(eh, Application.StartupPath + scheme + FormClassParam.fcExcelPath);
+            cutParamsForm.InitParam();
+            markHoleForm.InitParam();
+            otherSettingForm.InitParam();
             AppendMessage("导入方案：" + scheme + "\r\n", Color.White);
             return 0;
         }

@@ -146,9 +146,8 @@ namespace 极耳切割
                     mhParam.FFrontDis = (float)numUD_FrontDis.Value;
                     // The derived tab distance is the front distance minus half the section's
                     // bottom width, the corner radius and half the diameter. For example, 20 −
-                    // (10/2 + 1 + 4/2) = 12. FArcRadius is already current through its
-                    // ValueChanged handler, but FDiameter still holds its previous value until the
-                    // assignment below.
+                    // (10/2 + 1 + 4/2) = 12. FArcRadius and FDiameter are already current through
+                    // their ValueChanged handlers.
                     mhParam.FJiErDis = (float)(numUD_FrontDis.Value - (decimal)(jpParam[cbx_MHSetion.SelectedIndex].fJierBottomWidth / 2 + mhParam.FArcRadius + mhParam.FDiameter / 2));
                     numUD_JiErDis.Value = (decimal)mhParam.FJiErDis;
                     mhParam.FMHDepth = (float)numUD_MHDepth.Value;
@@ -271,6 +270,7 @@ namespace 极耳切割
 
         private void numUD_Diameter_ValueChanged(object sender, EventArgs e)
         {
+            mhParam.FDiameter = (float)numUD_Diameter.Value;
             // The front distance is kept at least as large as the diameter.
             if (numUD_FrontDis.Value < numUD_Diameter.Value)
             {

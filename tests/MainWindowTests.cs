@@ -10,7 +10,8 @@ namespace 极耳切割.Tests
 {
     /// <summary>
     /// One main window for the whole run, started as Program.Main starts it, from a start folder
-    /// that holds only the shipped default scheme.
+    /// that holds only the shipped default scheme and the AdvanceSettingParam.xml that the first
+    /// start writes (every bool true), so it starts in energy mode as every later start does.
     /// </summary>
     public static class MainWindow
     {
@@ -35,6 +36,7 @@ namespace 极耳切割.Tests
                         if (!Shipped.Contains(Path.GetFileName(file)))
                             File.Delete(file);
                     }
+                    FormClassParam.AdvancedSettingParamInit(Path.Combine(start, "AdvanceSettingParam.xml"));
                     form = new TKForm();
                     form.Show();
                     Application.DoEvents();
@@ -86,7 +88,7 @@ namespace 极耳切割.Tests
         [Theory]
         [InlineData("button_SystemSetting", "SystemParamSetting", "RichTextBox")]
         [InlineData("button_TabsParams", "TabsForm", "UserControl_JiPianSetting")]
-        [InlineData("button_CutParams", "CutParamsForm", "UserControl_PowerFollowTK1")]
+        [InlineData("button_CutParams", "CutParamsForm", "UserControl_PowerFollowSetting")]
         [InlineData("button_MarkHoleParams", "MarkHoleForm", "UserControl_MarkHoleSetting")]
         [InlineData("button_AltSettings", "OtherSettingForm", "PropertyGrid")]
         [InlineData("button_MesComm", "MesCommForm", "UserControl_MesComm")]
@@ -122,6 +124,9 @@ namespace 极耳切割.Tests
             TKForm form = MainWindow.Form;
             string source = Path.Combine(Path.GetTempPath(), "方案" + Guid.NewGuid().ToString("N"));
             FormClassParam.CopyFolder(Path.Combine(Application.StartupPath, "JiErProjects", "Test"), source);
+            XMLHelper other = new XMLHelper(Path.Combine(source, "Project1", "OtherSettingParam.xml"));
+            other.SetParam("fBaseCutSpeed", "4321");
+            other.Save();
             try
             {
                 Assert.Equal(0, form.ImportScheme(source));
@@ -131,6 +136,13 @@ namespace 极耳切割.Tests
                 Assert.Equal(scheme, new XMLHelper(Application.StartupPath + "\\SchemePath.xml").ReadChildNode()[0]);
                 Assert.True(File.Exists(Application.StartupPath + scheme + "\\等间距极耳.xlsx"));
                 Assert.Equal(Application.StartupPath + scheme + "\\Project2", FormClassParam.fcMarkClass[1].jmcSchemePath);
+                // 其他设置 shows and edits the imported scheme.
+                MainWindow.Find<Button>(form, "button_AltSettings").PerformClick();
+                OtherSettingParam shown = (OtherSettingParam)Descendants(WD_UI_NativeMethods.activeForm).OfType<PropertyGrid>().First().SelectedObject;
+                Assert.Same(FormClassParam.fcMarkClass[0].jmcOtherSettingParam, shown);
+                Assert.Equal(4321f, shown.FBaseCutSpeed);
+                // The reloaded cut panels refresh the preview a moment later, on this scheme.
+                MainWindow.WaitFor(() => false, 1000);
             }
             finally
             {
@@ -171,11 +183,111 @@ namespace 极耳切割.Tests
 
                 MainWindow.Find<Button>(top, "btn_Stop").PerformClick();
                 Assert.True(MainWindow.WaitFor(() => form.bReady1 && form.bReady2, 10000));
+                Assert.True(MainWindow.WaitFor(() => status.Text.Contains("未加工")), status.Text);
             }
             finally
             {
                 File.WriteAllText(Path.Combine(dir, "inputs"), "0\n0\n");
                 Environment.SetEnvironmentVariable("TK_PCI_DIR", null);
+            }
+        }
+
+        [Fact]
+        public void Start_InEnergyMode_LabelsTheCutPanelsForEnergy_AndFillsThePreview()
+        {
+            TKForm form = MainWindow.Form;
+            Assert.True(FormClassParam.fcAdvanceParam.bEnergySpeedFollow);
+            MainWindow.Find<Button>(form, "button_CutParams").PerformClick();
+
+            UserControl_PowerFollowSetting[] panels = Descendants(WD_UI_NativeMethods.activeForm).OfType<UserControl_PowerFollowSetting>().ToArray();
+            Assert.Equal(2, panels.Length);
+            foreach (UserControl_PowerFollowSetting panel in panels)
+            {
+                Assert.Equal("重叠率:", MainWindow.Find<Label>(panel, "label43").Text);
+                Assert.EndsWith("%", MainWindow.Find<Label>(panel, "label_TJOverlapLimit").Text);
+            }
+            Assert.NotNull(MainWindow.Find<PictureBox>(FormClassParam.fcMarkClass[0].jmcTrackPreview, "picBox_Preview").Image);
+        }
+
+        [Fact]
+        public void PreviewPage_ShowsTheOffsets_AndAnArrowMovesTheOffset()
+        {
+            TKForm form = MainWindow.Form;
+            MainWindow.Find<Button>(form, "button_Preview").PerformClick();
+            UserControl_TrackPreview preview = FormClassParam.fcMarkClass[0].jmcTrackPreview;
+            TextBox offsetX = MainWindow.Find<TextBox>(preview, "tbx_OffsetX");
+            float x = FormClassParam.fcMarkClass[0].jmcOpticParam.fOffsetX;
+            Assert.Equal(x.ToString(), offsetX.Text);
+            Assert.StartsWith("M = ", MainWindow.Find<Label>(preview, "label_Preview").Text);
+            try
+            {
+                MainWindow.Find<Button>(preview, "btn_Left").PerformClick();
+                Assert.Equal((x - 1).ToString("f1"), offsetX.Text);
+                Assert.Equal(x - 1, FormClassParam.fcMarkClass[0].jmcOpticParam.fOffsetX, 3);
+            }
+            finally
+            {
+                MainWindow.Find<Button>(preview, "btn_Right").PerformClick();
+                // The arrows redraw on a worker thread, which ends before the card is used again.
+                MainWindow.WaitFor(() => false, 1500);
+            }
+        }
+
+        [Fact]
+        public void LensTestLine_SendsTheSavedMarkDataToTheCard()
+        {
+            TKForm form = MainWindow.Form;
+            string dir = Path.Combine(Path.GetTempPath(), "lens" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("TK_PCI_DIR", dir);
+            // 高级设置 on the 其他设置 page opens this dialog for the card.
+            AdvancedSettingForm1 dialog = new AdvancedSettingForm1(0);
+            try
+            {
+                dialog.Show();
+                Button tryMark = MainWindow.Find<Button>(dialog, "btn_TryMark");
+                tryMark.PerformClick();
+                Assert.True(MainWindow.WaitFor(() => tryMark.Text == "试刻直线", 10000), tryMark.Text);
+                byte[] saved = File.ReadAllBytes(Path.Combine(Application.StartupPath, "MarkData.dat"));
+                Assert.NotEmpty(saved);
+                Assert.Equal(saved, File.ReadAllBytes(Path.Combine(dir, "card0.bin")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TK_PCI_DIR", null);
+                dialog.CloseIOThread();
+                dialog.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LadderForm_Confirm_ChangesTheMinimumFrequencyTheNextRunSends()
+        {
+            JierMarkClass card = MarkingRunTests.Card();
+            LadderParam saved = card.jmcLadderParam;
+            // The form the main window builds for the card; 确定 closes it.
+            PowerFreParamForm ladder = new PowerFreParamForm(0);
+            try
+            {
+                ladder.Show();
+                MainWindow.Find<NumericUpDown>(ladder, "numUD_MinFreB").Value = 50m;
+                MainWindow.Find<Button>(ladder, "btn_Confirm").PerformClick();
+
+                byte[] buffer = new byte[131072];
+                int length = 0, end = 0;
+                TKPCI_Mark_Fly fly = new TKPCI_Mark_Fly();
+                fly.fCodermul = 1;
+                card.TKPCI_BufferCommandTask_MarkStart(0, buffer, ref length, new System.Collections.Generic.List<TKPCI_ObjectList>(), card.jmcOpticParam, ref fly, ref end, false);
+                var records = CardBuffer.Records(buffer, length);
+                int slot = records.FindIndex(r => buffer[r] == 0x11 && CardBuffer.Ap(buffer, r) == 2);
+                // Slot 2 (segment B) takes its lowest frequency as a period: 1e6 / 50 / 40 = 500.
+                Assert.Equal(500, CardBuffer.Ap(buffer, records.Skip(slot).First(r => buffer[r] == 0x17)));
+            }
+            finally
+            {
+                card.jmcLadderParam = saved;
+                FormXmlManager.SaveLadderParam(card.jmcLPPath, ref saved);
+                card.SetPower();
             }
         }
 

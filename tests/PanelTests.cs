@@ -197,9 +197,17 @@ namespace 极耳切割.Tests
             UserControl_MarkHoleSetting panel = Host(new UserControl_MarkHoleSetting());
             panel.InitParam(0);
             Find<CheckBox>(panel, "chBox_MarkHoleEn").Checked = true;
+            Find<NumericUpDown>(panel, "numUD_Diameter").Value = 2m;
+            Find<NumericUpDown>(panel, "numUD_ArcRadius").Value = 0.5m;
             Find<NumericUpDown>(panel, "numUD_FrontDis").Value = 20m;
             Find<NumericUpDown>(panel, "numUD_MHDepth").Value = 2.5m;
             Confirm(panel);
+            // l = L - (bottom/2 + R + D/2) with this D, on the first 确认 as on the second:
+            // 20 - (16.84530/2 + 0.5 + 1).
+            decimal l = Find<NumericUpDown>(panel, "numUD_JiErDis").Value;
+            Assert.Equal(10.07735, (double)l, 4);
+            Confirm(panel);
+            Assert.Equal(l, Find<NumericUpDown>(panel, "numUD_JiErDis").Value);
 
             Reload();
             UserControl_MarkHoleSetting fresh = Host(new UserControl_MarkHoleSetting());

@@ -5,17 +5,42 @@ namespace 极耳切割.Forms
     /// </summary>
     public class CutParamsForm : CardsForm
     {
+        private readonly UserControl_PowerFollowSetting[] energyPanels = new UserControl_PowerFollowSetting[2];
+        private readonly UserControl_PowerFollowTK1[] powerPanels = new UserControl_PowerFollowTK1[2];
+
         public CutParamsForm()
         {
             for (int i = 0; i < 2; i++)
             {
                 if (FormClassParam.fcAdvanceParam.bEnergySpeedFollow)
                 {
-                    AddCard(i, new UserControl_PowerFollowSetting()).InitParam(i);
+                    energyPanels[i] = AddCard(i, new UserControl_PowerFollowSetting());
                 }
                 else
                 {
-                    AddCard(i, new UserControl_PowerFollowTK1()).InitParam(i);
+                    powerPanels[i] = AddCard(i, new UserControl_PowerFollowTK1());
+                }
+            }
+            InitParam();
+        }
+
+        /// <summary>
+        /// Loads each card's cut settings and labels the boxes for FormClassParam.bModel; again
+        /// after a scheme import.
+        /// </summary>
+        public void InitParam()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                if (energyPanels[i] != null)
+                {
+                    energyPanels[i].InitParam(i);
+                    energyPanels[i].LanguageExchange();
+                }
+                else
+                {
+                    powerPanels[i].InitParam(i);
+                    powerPanels[i].LanguageExchange();
                 }
             }
         }

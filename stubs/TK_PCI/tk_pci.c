@@ -4,7 +4,8 @@
  * drains by wall clock, IO and galvo positions are plain memory.
  * Build: gcc -shared -fPIC -O2 -DCARD=0 -o libTK_PCI.so tk_pci.c -lpthread (CARD=1: libTK_PCI1.so).
  * Environment: TK_PCI_DIR = folder receiving card<N>.bin (every 512-byte chunk sent to card N),
- *              TK_PCI_INPUTS = file with one input word a line (card 0, card 1, ...). */
+ *              TK_PCI_INPUTS = file with one input word a line (card 0, card 1, ...),
+ *              TK_PCI_SPEEDS = file with one raw encoder speed a line, the same way. */
 #include <fcntl.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -56,7 +57,7 @@ static struct {
     uint64_t last_ns;
     uint16_t xy[4];
     uint8_t state;
-    uint64_t dumped; int dump_fd;
+    uint64_t dumped; int dump_fd; char dump_path[4096];
 } cs[NCARDS];
 static int cs_init;
 
@@ -198,7 +199,7 @@ API int TKPCI_SaveDatasToDat(const uint16_t *w, int card, const uint8_t *page) {
     char *s = malloc(n * 3 + 1), *o = s;
     if (!s) return -1;
     for (size_t i = 0; i < n; i++) {
-        uint32_t c = w[i];
+        uint32_t c = w[i] == '\\' ? '/' : w[i]; /* Windows separators, as MONO_IOMAP=all maps them */
         if (c >= 0xD800 && c < 0xDC00 && w[i + 1] >= 0xDC00 && w[i + 1] < 0xE000)
             c = 0x10000 + ((c - 0xD800) << 10) + (w[++i] - 0xDC00);
         if (c < 0x80) *o++ = (char)c;
@@ -222,10 +223,12 @@ API int TKPCI_SendBufferDatasToCard(int card, const uint8_t *d) {
     drain(card);
     cs[card].fifo++;
     const char *dir = getenv("TK_PCI_DIR");
-    if (dir && *dir && cs[card].dumped < DUMP_CAP) {
+    if (dir && *dir) {
+        char p[4096]; struct stat st;
+        snprintf(p, sizeof p, "%s/card%d.bin", dir, card);
+        if (cs[card].dump_fd >= 0 && strcmp(p, cs[card].dump_path)) { close(cs[card].dump_fd); cs[card].dump_fd = -1; }
         if (cs[card].dump_fd < 0) {
-            char p[4096]; struct stat st;
-            snprintf(p, sizeof p, "%s/card%d.bin", dir, card);
+            snprintf(cs[card].dump_path, sizeof cs[card].dump_path, "%s", p);
             cs[card].dump_fd = open(p, O_WRONLY | O_CREAT | O_APPEND | O_CLOEXEC, 0644);
             if (cs[card].dump_fd >= 0 && !fstat(cs[card].dump_fd, &st)) cs[card].dumped = (uint64_t)st.st_size;
         }
@@ -254,11 +257,10 @@ API int TKPCI_GetCardNumber(int *n, int card) { LOCK; if (n) *n = card; UNLOCK; 
 API int TE200_GetCardVersion(int card, uint64_t *v) { (void)card; LOCK; if (v) *v = 0x35; UNLOCK; return 0; }
 
 /* ---- IO / encoder ---- */
-API int TKPCI_GetIOStatus_In(int card, uint64_t *v) {
-    if (!v) return -1;
+/* The number on the card's line of the file named by the environment variable; 0 without one. */
+static uint64_t card_line(const char *var, int card) {
     uint64_t r = 0;
-    LOCK;
-    const char *fn = getenv("TK_PCI_INPUTS");
+    const char *fn = getenv(var);
     FILE *f = fn && *fn ? fopen(fn, "r") : NULL;
     if (f) {
         char line[256];
@@ -267,7 +269,11 @@ API int TKPCI_GetIOStatus_In(int card, uint64_t *v) {
                 r = strtoull(s, NULL, (s[0] == '0' && (s[1] == 'x' || s[1] == 'X')) ? 16 : 10); break; }
         fclose(f);
     }
-    *v = r; UNLOCK; return 0;
+    return r;
+}
+API int TKPCI_GetIOStatus_In(int card, uint64_t *v) {
+    if (!v) return -1;
+    LOCK; *v = card_line("TK_PCI_INPUTS", card); UNLOCK; return 0;
 }
 API int TKPCI_SetIOStatus_Out(int card, uint64_t val, uint64_t mask) {
     LOCK; if (!bad(card)) cs[card].out = (cs[card].out & ~mask) | (val & mask); UNLOCK; return 0;
@@ -276,7 +282,7 @@ API int TKPCI_GetIOStatus_Out(int card, uint64_t *v) {
     LOCK; if (!bad(card) && v) *v = cs[card].out; UNLOCK; return 0;
 }
 API int TKPCI_GetCoderAddrAndSpeed(int card, int *addr, int *speed) {
-    (void)card; LOCK; if (addr) *addr = 0; if (speed) *speed = 0; UNLOCK; return 0;
+    LOCK; if (addr) *addr = 0; if (speed) *speed = (int)card_line("TK_PCI_SPEEDS", card); UNLOCK; return 0;
 }
 API int TKPCI_SetClearCoderAddr(int card) { (void)card; SYNC(0); }
 
