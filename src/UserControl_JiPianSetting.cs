@@ -246,8 +246,8 @@ namespace 极耳切割
                 {
                     jpParam.iBeginSection = 0;
                 }
-                // Column 3 (top width N) is read-only because regular mode computes it and writes
-                // it back below.
+                // Column 3 (top width N) is read-only because regular and ladder modes compute it
+                // and write it back below.
                 this.DGView.Columns[0].ReadOnly = true;
                 this.DGView.Columns[3].ReadOnly = true;
                 fTheoryLen = 0f;
@@ -322,6 +322,7 @@ namespace 极耳切割
                         switch (mode)//根据极耳类型，计算顶高和背线
                         {
                             case TabMode.常规极耳:
+                            case TabMode.阶梯极耳://阶梯极耳在常规极耳上加底座，顶宽和背线同常规
                                 //20210629 极耳角度90度只有一个角
                                 if (jsParam.fRotAngle == 90f)
                                 {
@@ -344,7 +345,31 @@ namespace 极耳切割
                                 // N is shown in the grid with three decimals, which is why column
                                 // 3 is read-only.
                                 DGView.Rows[i].Cells[3].Value = jsParam.fJierTopWidth.ToString("f3");//修改界面数据
-                                // In regular mode the theoretical length is the sum of every L.
+                                if (mode == TabMode.阶梯极耳)
+                                {
+                                    DGView.Columns[11].Visible = true;
+                                    DGView.Columns[12].Visible = true;
+                                    DGView.Columns[13].Visible = true;
+                                    jsParam.fLadderArcR = float.Parse(dtSource.Rows[i][11].ToString());
+                                    jsParam.fLadderLeftLine = float.Parse(dtSource.Rows[i][12].ToString()) - jsParam.fLeftBottomRadius *
+                                        (float)Math.Tan(jsParam.fRotAngle / 2 * Math.PI / 180.0) - jsParam.fLadderArcR;
+                                    if (jsParam.fLadderLeftLine <= 0)
+                                    {
+                                        MessageBox.Show("底座左侧直线长度异常，参数不符", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        break;
+                                    }
+                                    jsParam.fLadderRightLine = float.Parse(dtSource.Rows[i][13].ToString()) - jsParam.fRightBottomRadius *
+                                        (float)Math.Tan(jsParam.fRotAngle / 2 * Math.PI / 180.0) - jsParam.fLadderArcR;
+                                    if (jsParam.fLadderRightLine <= 0)
+                                    {
+                                        MessageBox.Show("底座右侧直线长度异常，参数不符", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        break;
+                                    }
+                                    jsParam.fTotalLen = jsParam.fJierBackLine + jsParam.fJierBottomWidth - jsParam.fLeftBottomRadius -
+                                        jsParam.fRightBottomRadius + float.Parse(dtSource.Rows[i][12].ToString()) + float.Parse(dtSource.Rows[i][13].ToString());//左右直线部分加上
+                                }
+                                // The theoretical length is the sum of every L, in ladder mode the
+                                // length with the base lines.
                                 d_fTheoryLen += (decimal)jsParam.fTotalLen;
                                 break;
                             case TabMode.极耳4680:
@@ -369,32 +394,15 @@ namespace 极耳切割
                                 //总长为减掉左右阶梯的长度
                                 d_fTheoryLen += (decimal)(jsParam.fTotalLen + jsParam.fJierBottomWidth * jsParam.iCount);
                                 break;
-                            case TabMode.阶梯极耳:
-                                DGView.Columns[11].Visible = true;
-                                DGView.Columns[12].Visible = true;
-                                DGView.Columns[13].Visible = true;
-                                jsParam.fLadderArcR = float.Parse(dtSource.Rows[i][11].ToString());
-                                jsParam.fLadderLeftLine = float.Parse(dtSource.Rows[i][12].ToString()) - jsParam.fLeftBottomRadius *
-                                    (float)Math.Tan(jsParam.fRotAngle / 2 * Math.PI / 180.0) - jsParam.fLadderArcR;
-                                if (jsParam.fLadderLeftLine <= 0)
-                                {
-                                    MessageBox.Show("底座左侧直线长度异常，参数不符", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    break;
-                                }
-                                jsParam.fLadderRightLine = float.Parse(dtSource.Rows[i][13].ToString()) - jsParam.fRightBottomRadius *
-                                    (float)Math.Tan(jsParam.fRotAngle / 2 * Math.PI / 180.0) - jsParam.fLadderArcR;
-                                if (jsParam.fLadderRightLine <= 0)
-                                {
-                                    MessageBox.Show("底座右侧直线长度异常，参数不符", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    break;
-                                }
-                                jsParam.fTotalLen = jsParam.fJierBackLine + jsParam.fJierBottomWidth - jsParam.fLeftBottomRadius -
-                                    jsParam.fRightBottomRadius + float.Parse(dtSource.Rows[i][12].ToString()) + float.Parse(dtSource.Rows[i][13].ToString());//左右直线部分加上
-                                break;
                             case TabMode.斜边4680:
                                 jsParam.fJierTopWidth = float.Parse(dtSource.Rows[i][5].ToString());
                                 DGView.Columns[12].Visible = true;
                                 jsParam.fRotAngle2 = float.Parse(dtSource.Rows[i][12].ToString());
+                                // The outline (斜边极耳4680SizeDesign) spans N + LBR·tan(A/2) + RBR·tan((180 - A)/2)
+                                // along the bottom, whatever its height and top angle, and the back line makes up L.
+                                jsParam.fJierBackLine = jsParam.fTotalLen - jsParam.fJierTopWidth - jsParam.fLeftBottomRadius * (float)Math.Tan(jsParam.fRotAngle * Math.PI / 360.0) -
+                                    jsParam.fRightBottomRadius * (float)Math.Tan((180 - jsParam.fRotAngle) * Math.PI / 360.0);
+                                d_fTheoryLen += (decimal)jsParam.fTotalLen;
                                 break;
                         }
                         // Only rows that reach this point go into jsParams, the card's lists and
@@ -1284,17 +1292,17 @@ namespace 极耳切割
             try
             {
 
-                DataTable dtNew = dtSource.Clone();
-                for (int i = 0; i < dtSource.Rows.Count; i++)
+                DataTable dtNew = dtShow.Clone();
+                for (int i = 0; i < dtShow.Rows.Count; i++)
                 {
                     // Rows are taken from the end, so the old last row becomes row 1.
-                    DataRow row = dtSource.Rows[dtSource.Rows.Count - i - 1];
+                    DataRow row = dtShow.Rows[dtShow.Rows.Count - i - 1];
                     // Column 0 is set before ImportRow so each copy carries its new number.
                     row[0] = i + 1;
                     dtNew.ImportRow(row);
                 }
-                dtSource = dtNew;
-                DGView.DataSource = dtSource;
+                dtShow = dtNew;
+                DGView.DataSource = dtShow;
             }
             catch { }
         }

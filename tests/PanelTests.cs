@@ -175,6 +175,33 @@ namespace 极耳切割.Tests
             Assert.Equal("6", shown.Rows[1][12].ToString());
             Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
             Assert.Equal(12f, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[1].fJierHeight);
+            // As in regular mode: N = bottom - 2H/tan(A), and the back line is L - M.
+            foreach (JierSizeParams p in FormClassParam.fcMarkClass[0].jmcJiErSizeParams)
+            {
+                Assert.Equal(p.fJierBottomWidth - 2 * p.fJierHeight / Math.Tan(Math.PI / 3), p.fJierTopWidth, 3);
+            }
+            Assert.Equal(32, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[0].fJierBackLine, 3);
+            Assert.Equal(33, FormClassParam.fcMarkClass[0].jmcJiErSizeParams[1].fJierBackLine, 3);
+            Assert.NotEqual(0m, Find<NumericUpDown>(fresh, "numUD_TheoryLen").Value);
+        }
+
+        [Fact]
+        public void TabTable_SlantedRows_AdvanceByL_AndAReversedTableIsSaved()
+        {
+            Start(TabMode.斜边4680, "1,100,10,0,0,60,2,0.5,1,1.5,0,0,10", "2,110,12,0,0,60,2,0.5,1,1.5,0,0,10");
+            // Each outline ends its bottom span from its start, and the back line makes up L.
+            foreach (JierSizeParams p in FormClassParam.fcMarkClass[0].jmcJiErSizeParams)
+            {
+                Assert.True(p.fJierBackLine > 0);
+                Assert.Equal(p.fTotalLen, p.fJierBackLine + FormClassParam.斜边极耳4680SizeDesign(p).CircleRightBottomCorner.fCenterPointX, 3);
+            }
+            UserControl_JiPianSetting panel = TabPanel();
+            Assert.Equal(210m, Find<NumericUpDown>(panel, "numUD_TheoryLen").Value);
+
+            Find<Button>(panel, "btn_Reverse").PerformClick();
+            Confirm(panel);
+            DataTable saved = new ExcelHelper(Excel).sheet1.ExportDataTable();
+            Assert.Equal(new[] { "110", "100" }, saved.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
         }
 
         [Fact]
