@@ -39,7 +39,9 @@ namespace 极耳切割.Tests
                     FormClassParam.AdvancedSettingParamInit(Path.Combine(start, "AdvanceSettingParam.xml"));
                     form = new TKForm();
                     form.Show();
-                    Application.DoEvents();
+                    // The cut panels refresh the preview about 0.4 s after they load; that ends
+                    // before the tests use the cards.
+                    WaitFor(() => false, 1500);
                 }
                 return form;
             }
