@@ -398,8 +398,9 @@ namespace 极耳切割
                                 jsParam.fJierTopWidth = float.Parse(dtSource.Rows[i][5].ToString());
                                 DGView.Columns[12].Visible = true;
                                 jsParam.fRotAngle2 = float.Parse(dtSource.Rows[i][12].ToString());
-                                // The outline (斜边极耳4680SizeDesign) spans N + LBR·tan(A/2) + RBR·tan((180 - A)/2)
-                                // along the bottom, whatever its height and top angle, and the back line makes up L.
+                                // The outline (斜边极耳4680SizeDesign) spans N + LBR·tan(A/2) +
+                                // RBR·tan((180 - A)/2) along the bottom, whatever its height and
+                                // top angle, and the back line makes up L.
                                 jsParam.fJierBackLine = jsParam.fTotalLen - jsParam.fJierTopWidth - jsParam.fLeftBottomRadius * (float)Math.Tan(jsParam.fRotAngle * Math.PI / 360.0) -
                                     jsParam.fRightBottomRadius * (float)Math.Tan((180 - jsParam.fRotAngle) * Math.PI / 360.0);
                                 d_fTheoryLen += (decimal)jsParam.fTotalLen;
