@@ -275,12 +275,8 @@ namespace 极耳切割.Tests
                 MainWindow.Find<NumericUpDown>(ladder, "numUD_MinFreB").Value = 50m;
                 MainWindow.Find<Button>(ladder, "btn_Confirm").PerformClick();
 
-                byte[] buffer = new byte[131072];
-                int length = 0, end = 0;
-                TKPCI_Mark_Fly fly = new TKPCI_Mark_Fly();
-                fly.fCodermul = 1;
-                card.TKPCI_BufferCommandTask_MarkStart(0, buffer, ref length, new System.Collections.Generic.List<TKPCI_ObjectList>(), card.jmcOpticParam, ref fly, ref end, false);
-                var records = CardBuffer.Records(buffer, length);
+                byte[] buffer = MarkingRunRuleTests.MarkStart(card, false);
+                var records = CardBuffer.Records(buffer, buffer.Length);
                 int slot = records.FindIndex(r => buffer[r] == 0x11 && CardBuffer.Ap(buffer, r) == 2);
                 // Slot 2 (segment B) takes its lowest frequency as a period: 1e6 / 50 / 40 = 500.
                 Assert.Equal(500, CardBuffer.Ap(buffer, records.Skip(slot).First(r => buffer[r] == 0x17)));

@@ -296,7 +296,7 @@ namespace 极耳切割.Tests
             }
         }
 
-        static byte[] MarkStart(JierMarkClass card, bool jump)
+        internal static byte[] MarkStart(JierMarkClass card, bool jump)
         {
             byte[] buffer = new byte[131072];
             int length = 0, end = 0;
