@@ -1255,14 +1255,13 @@ namespace 极耳切割
             }
             finally
             {
-                if (createXmlFlag == true)
+                if (createXmlFlag == true && !fcDicJierObj.ContainsKey("1-1"))
                 {
                     FieldInfo[] f = typeof(JierSizeParams).GetFields();
                     fcXmlObj.AddChildNode("J1-1");
                     fcXmlObj.CreateChildNodes(f, "J1-1");
                     // temp holds either fresh JierSizeParams values or the last scheme parsed
-                    // before the failure. If "1-1" is already present, this Add throws out of
-                    // finally and out of the method.
+                    // before the failure. This block runs only when "1-1" is not yet present.
                     fcDicJierObj.Add("1-1", temp);
                 }
             }
