@@ -154,7 +154,7 @@ namespace 极耳切割
                         if (j == iPage - 1 && i < iLastPageLen + 1)
                         {
                             list.Enqueue(byDatas512);
-                            break;
+                            if (i == iLastPageLen) break;
                         }
                         else if (j != iPage - 1)
                         {
@@ -290,7 +290,7 @@ namespace 极耳切割
             UInt64 byIOStatus_Out = 0;
             try
             {
-                PCI_Mark_DirectInstruction.TKPCI_GetIOStatus_Out(0, ref byIOStatus_Out);
+                PCI_Mark_DirectInstruction.TKPCI_GetIOStatus_Out(iCardnum, ref byIOStatus_Out);
 
                 for (int n = 0; n < 64; n++)//checking the 1 in sIOData
                 {
