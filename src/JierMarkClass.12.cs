@@ -387,10 +387,10 @@ namespace 极耳切割
             objs.Clear();
             if (jmcListJierObj[index].CircleRightTopCorner.fR > 0)
             {
-                // On the notch section the right-top arc is skipped whenever BMHEnable is set.
-                // This test, and the right-line test below, check BMHEnable and the section but
-                // not IMHLocation.
-                if (((jmcListJierObj.Count - 1) - jmcMarkHoleParam.IMHSection) == index && jmcMarkHoleParam.BMHEnable)
+                // On the notch section the right-top arc is skipped whenever the notch is cut.
+                // This test, and the right-line test below, check BMHEnable, IMHLocation and the
+                // section.
+                if (((jmcListJierObj.Count - 1) - jmcMarkHoleParam.IMHSection) == index && jmcMarkHoleParam.BMHEnable && (jmcMarkHoleParam.IMHLocation == 1))
                 {
                 }
                 else
@@ -415,7 +415,7 @@ namespace 极耳切割
             #region 划右边直线
             float fRemainHeight1 = 0;
             float fEndY1 = 0;
-            if (((jmcListJierObj.Count - 1) - jmcMarkHoleParam.IMHSection) == index && jmcMarkHoleParam.BMHEnable)
+            if (((jmcListJierObj.Count - 1) - jmcMarkHoleParam.IMHSection) == index && jmcMarkHoleParam.BMHEnable && (jmcMarkHoleParam.IMHLocation == 1))
             {
                 // This is the end point of the notch's third arc: X is its centre plus
                 // fFlawArc3·sin θ, and fEndY1 is the notch floor minus fFlawArc3·(1 − cos θ), with
