@@ -553,13 +553,20 @@ namespace 极耳切割
             //先计算右侧距离右下角
             float ladderLength3 = jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight - jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR;
             // Same split as the left side, using indices 6-8.
-            if (jmcCutParamList1[6].FHeight + jmcCutParamList1[7].FHeight < jierObject.CircleLeftTopCorner.fR)
+            if (jmcCutParamList1[6].FHeight + jmcCutParamList1[7].FHeight < jierObject.CircleRightTopCorner.fR)
             {
                 ladderLength3 = jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight - jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR - jierObject.CircleRightTopCorner.fR + jmcCutParamList1[6].FHeight + jmcCutParamList1[7].FHeight;
             }
             else
             {
-                ladderLength3 = -jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight + jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR;
+                if (jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight - jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR < 0)
+                {
+                    ladderLength3 = -jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight + jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR;
+                }
+                else
+                {
+                    ladderLength3 = jmcOpticParam.fOffsetY + jmcCutParamList1[8].FHeight - jierObject.LineRight.dEndY - jierObject.LeftLadderArc1.fR;
+                }
             }
 
             float B3 = 0.0f;//顶下边距离下角度
@@ -590,8 +597,8 @@ namespace 极耳切割
             //当底部角度不为90度时，计算底部B1左偏移量
             if (jierObject.CircleRightBottomCorner.fRotAngle != 90)
             {
-                second_x_bottom = ladderLength3 / (float)Math.Tan((jierObject.CircleLeftBottomCorner.fRotAngle * Math.PI / 180));
-                second_x = ladderLength5 / (float)Math.Tan((jierObject.CircleLeftBottomCorner.fRotAngle * Math.PI / 180));
+                second_x_bottom = ladderLength3 / (float)Math.Tan((jierObject.CircleRightBottomCorner.fRotAngle * Math.PI / 180));
+                second_x = ladderLength5 / (float)Math.Tan((jierObject.CircleRightBottomCorner.fRotAngle * Math.PI / 180));
             }
             //计算B1角度旋转
             float B5_top = 0.0f;//顶上边距离
@@ -647,7 +654,7 @@ namespace 极耳切割
             else
             {
                 pen.fSpeed = jmcSectionParam.fRBParam.fSpeed;
-                objList.iWave = jmcSectionParam.fRJParam.iWave;
+                objList.iWave = jmcSectionParam.fRBParam.iWave;
             }
             //右侧倒角部分存在连带刻孔
             objs.Clear();
@@ -662,7 +669,7 @@ namespace 极耳切割
                 if (C5_top != 0)
                 {
                     //刻孔特征
-                    if (jmcMarkHoleParam.BMHEnable && 
+                    if (jmcMarkHoleParam.BMHEnable && jmcMarkHoleParam.IMHLocation == 1 &&
                         ((jmcMarkHoleParam.IMHSection >= jmcJiPianParam2.iBeginSection && jmcMarkHoleParam.IMHSection - jmcJiPianParam2.iBeginSection == index) ||
                         (jmcMarkHoleParam.IMHSection < jmcJiPianParam2.iBeginSection && (jmcMarkHoleParam.IMHSection - jmcJiPianParam2.iBeginSection) + jmcJiErSizeParams.Count == index)))
                     {
@@ -730,7 +737,7 @@ namespace 极耳切割
                         else
                         {
                             pen.fSpeed = jmcSectionParam.fRBParam.fSpeed;
-                            objList.iWave = jmcSectionParam.fRJParam.iWave;
+                            objList.iWave = jmcSectionParam.fRBParam.iWave;
                         }
                         // The remainder is drawn only when C5_top exceeds the corner angle; it
                         // starts at fStartAngle + C5_top.
@@ -765,7 +772,7 @@ namespace 极耳切割
                 float Y10 = 0;
                 objs.Clear();
                 //刻孔特征
-                if (jmcMarkHoleParam.BMHEnable && 
+                if (jmcMarkHoleParam.BMHEnable && jmcMarkHoleParam.IMHLocation == 1 &&
                     ((jmcMarkHoleParam.IMHSection >= jmcJiPianParam2.iBeginSection && jmcMarkHoleParam.IMHSection - jmcJiPianParam2.iBeginSection == index) ||
                     (jmcMarkHoleParam.IMHSection < jmcJiPianParam2.iBeginSection && (jmcMarkHoleParam.IMHSection - jmcJiPianParam2.iBeginSection) + jmcJiErSizeParams.Count == index)))
                 {
