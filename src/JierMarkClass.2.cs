@@ -388,6 +388,7 @@ namespace 极耳切割
                         if (thCard != null)
                         {
                             thCard.Abort();
+                            while (thCard.IsAlive) Thread.Sleep(1);
                             thCard = null;
                         }
 
@@ -818,6 +819,7 @@ namespace 极耳切割
             {
                 bThread = true;
                 thCard.Abort();
+                while (thCard.IsAlive) Thread.Sleep(1);
                 thCard = null;
                 FormClassParam.fcBoolWriteLog = true;
             }
