@@ -49,7 +49,10 @@ namespace 极耳切割
                     bLast = true;
                 for (int j = 0; j < objectList[i].Count; j++)
                 {
-                    TKPCI_BufferCommand_Object(ulCardNumber, objectList[i][j], BufferDatas, ref iAddrIndex, para, ref markFly, ref iCoderCount, bLast);
+                    if (TKPCI_BufferCommand_Object(ulCardNumber, objectList[i][j], BufferDatas, ref iAddrIndex, para, ref markFly, ref iCoderCount, bLast) < 0)
+                    {
+                        return -1;
+                    }
                 }
             }
 
@@ -580,7 +583,11 @@ namespace 极耳切割
                     float lenx = Math.Abs(objectList.obj[iPos].fLineStartPointX - objectList.obj[iPos].fLineEndPointX);
                     markFly.flen1 = objectList.obj[iPos].fLineEndPointX;
                     markFly.flen2 = objectList.obj[iPos].fLineEndPointY;
-                    TKPCI_BufferCommand_CoderLine11(ulCardNumber, lenx, BufferDatas, ref iAddrIndex, opticPara, TKPObject.Pen, ref markFly, ref iCoderCount);
+                    int iRet = TKPCI_BufferCommand_CoderLine11(ulCardNumber, lenx, BufferDatas, ref iAddrIndex, opticPara, TKPObject.Pen, ref markFly, ref iCoderCount);
+                    if (iRet < 0)
+                    {
+                        return -1;
+                    }
                     iCoderCount = 0;
                     // After the last group's type 6 object, the encoder is cleared and given the
                     // same two waits as at mark start. The coder fields are zeroed, so the next
