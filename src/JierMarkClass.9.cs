@@ -496,10 +496,12 @@ namespace 极耳切割
             if (jmcListJierObj[index].CircleRightBottomCorner.fR > 0)
             {
                 // Same split test as the left corner, but in travel order from the top. The first
-                // (sweep − fCircleAngle) degrees use fRSParam, and the last fCircleAngle degrees
-                // use fRBParam, starting at start + sweep − fCircleAngle. fCircleAngle is computed
-                // from entry 3's FHeight.
-                if (jmcCutParamList[8].FHeight < fLeftBottomHeight)
+                // (sweep − fRightCircleAngle) degrees use fRSParam, and the last fRightCircleAngle
+                // degrees use fRBParam, starting at start + sweep − fRightCircleAngle.
+                // fRightCircleAngle is computed from entry 8's FHeight and this corner's radius.
+                float fRightBottomHeight = jmcListJierObj[index].CircleRightBottomCorner.fR * (float)(1 - Math.Cos(jmcListJierObj[index].CircleRightBottomCorner.fRotAngle * Math.PI / 180.0));
+                float fRightCircleAngle = (float)(Math.Acos(1 - ((float)jmcCutParamList[8].FHeight / jmcListJierObj[index].CircleRightBottomCorner.fR)) * 180.0 / Math.PI);
+                if (jmcCutParamList[8].FHeight < fRightBottomHeight)
                 {
                     lstObjs.Clear();
                     pen.fSpeed = JESectionParam.fRSParam.fSpeed;
@@ -508,7 +510,7 @@ namespace 极耳切割
                     Obj.fCenterPointY1 = jmcListJierObj[index].CircleRightBottomCorner.fCenterPointY;
                     Obj.fR1 = jmcListJierObj[index].CircleRightBottomCorner.fR;
                     Obj.fStartAngle = jmcListJierObj[index].CircleRightBottomCorner.fStartAngle;
-                    Obj.fRotAngle = jmcListJierObj[index].CircleRightBottomCorner.fRotAngle - fCircleAngle;
+                    Obj.fRotAngle = jmcListJierObj[index].CircleRightBottomCorner.fRotAngle - fRightCircleAngle;
                     Obj.Pen.fPower = pen.fPower;
                     Obj.Pen.fFreq = pen.fFreq;
                     Obj.Pen.fSpeed = pen.fSpeed;
@@ -526,8 +528,8 @@ namespace 极耳切割
                     Obj.fCenterPointY1 = jmcListJierObj[index].CircleRightBottomCorner.fCenterPointY;
                     Obj.fR1 = jmcListJierObj[index].CircleRightBottomCorner.fR;
                     Obj.fStartAngle = jmcListJierObj[index].CircleRightBottomCorner.fStartAngle +
-                        jmcListJierObj[index].CircleRightBottomCorner.fRotAngle - fCircleAngle;
-                    Obj.fRotAngle = fCircleAngle;
+                        jmcListJierObj[index].CircleRightBottomCorner.fRotAngle - fRightCircleAngle;
+                    Obj.fRotAngle = fRightCircleAngle;
                     Obj.Pen.fPower = pen.fPower;
                     Obj.Pen.fFreq = pen.fFreq;
                     Obj.Pen.fSpeed = pen.fSpeed;
