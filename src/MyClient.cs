@@ -158,6 +158,14 @@ namespace 极耳切割
                 }
             }
 
+            catch (SocketException)
+            {
+                // The connection was reset: the socket is torn down, and Connect creates a fresh
+                // socket for the same endpoint.
+                _bIsConnected = false;
+                socket.Close();
+                Connect(ip);
+            }
             catch (Exception)
             {
             }
@@ -213,7 +221,14 @@ namespace 极耳切割
             //数据发送成功后，返回发送信息的长度
             Myobject myobject = ar.AsyncState as Myobject;
             Socket socket = myobject.socket;
-            int length = socket.EndSend(ar);
+            try
+            {
+                int length = socket.EndSend(ar);
+            }
+            catch (Exception)
+            {
+                // The connection was lost or closed; the receive side handles reconnecting.
+            }
         }
 
         /// <summary>
