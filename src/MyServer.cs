@@ -112,7 +112,7 @@ namespace 极耳切割
             try
             {
                 // Accepting continues one client at a time, because BeginAccept is started again
-                // only at the end of this callback.
+                // at the end of this callback, or in the catch block if handling fails.
                 Socket client = Server.EndAccept(ar);
                 //实例化接收信息的对象，包含buff和socket
                 StateObject stateObject = new StateObject();
@@ -129,6 +129,13 @@ namespace 极耳切割
             }
             catch (Exception)
             {
+                try
+                {
+                    Server.BeginAccept(new AsyncCallback(AcceptCb), null);
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }
@@ -219,7 +226,10 @@ namespace 极耳切割
 
         public void Send(byte[] buff)
         {
-            Server.Send(buff);
+            for (int i = 0; i < Sockets.Count; i++)
+            {
+                Sockets[i].Send(buff);
+            }
         }
     }
 }
