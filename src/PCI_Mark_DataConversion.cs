@@ -189,7 +189,7 @@ namespace 极耳切割
         //        正数
         //        负数
         [DllImport("TK_PCI.dll")]
-        internal static extern int TKPCI_UserCmdCtrlGetDatas(int iPCICardID, char[] ucInDatas);
+        internal static extern int TKPCI_UserCmdCtrlGetDatas(int iPCICardID, [In, Out] char[] ucInDatas);
 
         /********************************************************
         ********************************************************/
