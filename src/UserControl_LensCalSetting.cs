@@ -1211,6 +1211,10 @@ namespace 极耳切割
         {
             // Mode 2 selects the static cut. This does not toggle bMark or disable the other
             // buttons, and the pass repeats while bCycle is true.
+            if ((thMark != null && thMark.IsAlive) || (thLens != null && thLens.IsAlive))
+            {
+                return;
+            }
             Thread thSta = new Thread(new ParameterizedThreadStart(MarkLens));
             thSta.IsBackground = true;
             thSta.Start(2);
