@@ -682,7 +682,7 @@ namespace 极耳切割
         {
             // Only this zone's three spinners follow the kill default checkbox.
             numUD_RSOverlap.Enabled = numUD_RSEnergy.Enabled = numUD_RSSpeedM.Enabled = !chbx_RSDefaultEn.Checked;
-            cpRJ.BUser = chbx_RSDefaultEn.Checked;
+            cpRS.BUser = chbx_RSDefaultEn.Checked;
         }
         /// <summary>
         /// 切割全局设置界面 右极耳杀重叠频率
@@ -756,6 +756,7 @@ namespace 极耳切割
 
         private void numUD_RSH_ValueChanged(object sender, EventArgs e)
         {
+            cpRS.FHeight = (float)numUD_RSH.Value;
         }
 
         #endregion
