@@ -101,8 +101,9 @@ namespace 极耳切割
 
         private void PulleyPaging()
         {
-            // A new background thread is created only when no earlier one is still alive. It is a
-            // background thread so it won't keep the process running on exit.
+            // A new background thread is created each time; an earlier one that is still alive has
+            // already finished its work and is waited for first. It is a background thread so it
+            // won't keep the process running on exit.
             if (thPulleyPaging == null || !thPulleyPaging.IsAlive)
             {
                 thPulleyPaging = new Thread(new ThreadStart(this.ThreadFunc));
@@ -111,7 +112,10 @@ namespace 极耳切割
             }
             else
             {
-                thPulleyPaging.Abort();
+                thPulleyPaging.Join();
+                thPulleyPaging = new Thread(new ThreadStart(this.ThreadFunc));
+                thPulleyPaging.IsBackground = true;
+                thPulleyPaging.Start();
             }
         }
 
