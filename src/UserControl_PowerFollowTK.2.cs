@@ -163,11 +163,12 @@ namespace 极耳切割
                 thReplaceData.Start();
                 btn_Confirm.Enabled = true;
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure while saving or starting the refresh is swallowed. The button is
-                // re-enabled so the user can try again.
+                // Any failure while saving or starting the refresh is shown to the user. The button
+                // is re-enabled so the user can try again.
                 btn_Confirm.Enabled = true;
+                MessageBox.Show(ex.Message);
             }
         }
 
