@@ -588,7 +588,7 @@ namespace 极耳切割
 
         private void numUD_RSH_ValueChanged(object sender, EventArgs e)
         {
-
+            cpRS.FHeight = (float)numUD_RSH.Value;
         }
 
         private void chbx_RBDefaultEn_CheckedChanged(object sender, EventArgs e)
@@ -755,8 +755,8 @@ namespace 极耳切割
 
         private void numUD_LSH_ValueChanged(object sender, EventArgs e)
         {
-            // This handler also copies the RS height from numUD_RSH. The RS height control has an
-            // empty handler of its own.
+            // This handler also copies the RS height from numUD_RSH, which stores it in its own
+            // handler too.
             cpLS.FHeight = (float)numUD_LSH.Value;
             cpRS.FHeight = (float)numUD_RSH.Value;
         }
