@@ -320,7 +320,10 @@ namespace 极耳切割
             }
             else
             {
-                thPulleyPaging.Abort();
+                thPulleyPaging.Join();
+                thPulleyPaging = new Thread(ThreadFunc);
+                thPulleyPaging.IsBackground = true;
+                thPulleyPaging.Start();
             }
         }
 
