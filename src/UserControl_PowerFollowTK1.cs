@@ -369,9 +369,10 @@ namespace 极耳切割
                 btn_Confirm.Enabled = true;
                 FormClassParam.fcBoolWriteCIPMes = true;
             }
-            catch
+            catch (Exception ex)
             {
                 btn_Confirm.Enabled = true;
+                MessageBox.Show("参数保存失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -467,7 +468,7 @@ namespace 极耳切割
         {
             //渐变切割功率，频率，速度
             numUD_RSPowerPercent.Enabled = numUD_RSFrequency.Enabled = numUD_RSSpeedM.Enabled = !chbx_RSDefaultEn.Checked;
-            cpRJ.BUser = chbx_RSDefaultEn.Checked;
+            cpRS.BUser = chbx_RSDefaultEn.Checked;
         }
         /// <summary>
         /// 右基材用户定义参数/默认参数选择属性改变
