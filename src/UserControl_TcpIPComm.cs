@@ -152,6 +152,8 @@ namespace 极耳切割
         // 写入单个浮点数到保持寄存器
         private void WritePoints(int addr, string strValue)
         {
+            if (slave == null)
+                return;
             ushort[] points = new ushort[2];
             // The value is formatted and parsed in the same current culture, so the round trip
             // keeps the decimal separator consistent.
@@ -256,8 +258,8 @@ namespace 极耳切割
 
         private void CreateMesComm()
         {
-            // Any failure to parse the address or port, or to bind, is swallowed. The Start button
-            // then stays enabled and tokenSource is not created.
+            // Any failure to parse the address or port, or to bind, is shown to the user. The Start
+            // button then stays enabled and tokenSource is not created.
             try
             {
                 listener = new TcpListener(IPAddress.Parse(mesParam.strIP), int.Parse(mesParam.strPort));
@@ -275,8 +277,9 @@ namespace 极耳切割
                 // This is set last so the reader threads only see a token once the slave exists.
                 tokenSource = new CancellationTokenSource();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -284,12 +287,15 @@ namespace 极耳切割
         {
             // Disposing the network ends serving. Start is re-enabled so a new listener can be
             // created.
-            network.Dispose();
+            if (network != null)
+                network.Dispose();
             btn_Start.Enabled = true;
         }
 
         private void btn_Write_Click(object sender, EventArgs e)
         {
+            if (slave == null)
+                return;
             // Only exactly 1 sets the coil. Any other value, such as 0.5, writes false.
             slave.DataStore.CoilDiscretes.WritePoints((ushort)numUD_CoilAddr.Value, new bool[] { numUD_CoilValue.Value == 1 ? true : false });
 
