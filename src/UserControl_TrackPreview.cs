@@ -80,6 +80,11 @@ namespace 极耳切割
         }
         public void Show()
         {
+            if (InvokeRequired)
+            {
+                Invoke((EventHandler)delegate { Show(); });
+                return;
+            }
             if (FormClassParam.fcMarkClass[iCardNum].jmcListPointF != null && FormClassParam.fcMarkClass[iCardNum].jmcListPointF.Count > 0)
             {
                 // This uses integer division. For example, the 252×303 box gives a centre of (126,
