@@ -38,7 +38,11 @@ namespace 极耳切割
             }
             catch {
                 // A file that exists but cannot be parsed is replaced here by an empty <Config>,
-                // so its old contents are lost.
+                // and its old contents are first copied aside to a .bak file.
+                if (File.Exists(xmlPath))
+                {
+                    File.Copy(xmlPath, xmlPath + ".bak", true);
+                }
                 xd = new XDocument(new XElement("Config"));
                 cfg = xd.Element("Config");
                 xd.Save(xmlPath);
@@ -47,6 +51,7 @@ namespace 极耳切割
         }
         public void InitXml(string path)
         {
+            xmlPath = path;
             xd = new XDocument(new XElement("Config"));
             cfg = xd.Element("Config");
             xd.Save(xmlPath);
