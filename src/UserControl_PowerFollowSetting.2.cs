@@ -185,8 +185,11 @@ namespace 极耳切割
                 thButtonStatus.IsBackground = true;
                 thButtonStatus.Start();
             }
-            catch
+            catch (Exception ex)
             {
+                // A failed save is shown, and the button is re-enabled so the user can try again.
+                btn_Confirm.Enabled = true;
+                MessageBox.Show(ex.Message);
             }
         }
 
