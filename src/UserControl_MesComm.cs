@@ -315,6 +315,8 @@ namespace 极耳切割
 
         private void btn_Write_Click(object sender, EventArgs e)
         {
+            if (slave == null)
+                return;
             // The coil is set only when the box holds exactly 1; 0.5 or 2 write false.
             slave.DataStore.CoilDiscretes.WritePoints((ushort)numUD_CoilAddr.Value, new bool[] { numUD_CoilValue.Value == 1 ? true : false });
 
