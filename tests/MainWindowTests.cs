@@ -85,6 +85,13 @@ namespace 极耳切割.Tests
             Assert.NotEmpty(FormClassParam.fcMarkClass[0].jmcJiErSizeParams);
             RichTextBox messages = MainWindow.Find<RichTextBox>(form, "rtbx_Message");
             Assert.True(MainWindow.WaitFor(() => messages.Text.Contains("PCI卡1初始化成功")), messages.Text);
+
+            // A tab size file whose J1-1 loaded but with another element of the wrong size loads
+            // without error and without a second J1-1.
+            string sizes = Path.Combine(Path.GetTempPath(), "JierSizeParam" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(sizes, "<Config><J1-1>" + string.Concat(Enumerable.Repeat("<a>1</a>", 9)) + "</J1-1><J2-1><a>1</a></J2-1></Config>");
+            FormClassParam.JierSizeParamInit(sizes);
+            Assert.Single(System.Xml.Linq.XDocument.Load(sizes).Root.Elements("J1-1"));
         }
 
         [Theory]

@@ -76,7 +76,9 @@ namespace 极耳切割.Tests
             List<PowerCutParam> savedCut = card.jmcCutParamList;
             OtherSettingParam other = card.jmcOtherSettingParam;
             float[] savedOther = { other.FBaseCutSpeed, other.FJiErCutSpeed, other.FPipelineSpeedMax, other.FCoderMul };
-            int savedHoleType = card.jmcMarkHoleParam.IMHType;
+            MarkHoleParam hole = card.jmcMarkHoleParam;
+            int savedHoleType = hole.IMHType, savedLocation = hole.IMHLocation, savedSection = hole.IMHSection;
+            bool savedHole = hole.BMHEnable;
             try
             {
                 // Cutting at 5 m/s on a belt running 60 m/min.
@@ -112,6 +114,15 @@ namespace 极耳切割.Tests
                     card.DatasTransmit(0, true);
                     Assert.Equal(path3.Count, path.Count);
                     Assert.True(path3.Zip(path, (a, b) => Math.Abs(a.X - b.X) + Math.Abs(a.Y - b.Y)).Max() < 1e-3, "Section3 and Section33 differ");
+                    // A hole placed on the bottom line (location 0) leaves Section33's top and
+                    // right corner as they are.
+                    hole.BMHEnable = true;
+                    hole.IMHLocation = 0;
+                    hole.IMHSection = 0;
+                    card.jmcListPointF.Clear();
+                    card.DatasTransmit(0, true);
+                    Assert.Equal(path3.Count, path.Count);
+                    Assert.True(path3.Zip(path, (a, b) => Math.Abs(a.X - b.X) + Math.Abs(a.Y - b.Y)).Max() < 1e-3, "a bottom hole changes Section33's top");
                 }
             }
             finally
@@ -120,7 +131,10 @@ namespace 极耳切割.Tests
                 card.jmcJiErSizeParams = savedTable;
                 card.jmcJiPianParam2 = savedJiPian;
                 card.jmcCutParamList = savedCut;
-                card.jmcMarkHoleParam.IMHType = savedHoleType;
+                hole.IMHType = savedHoleType;
+                hole.IMHLocation = savedLocation;
+                hole.IMHSection = savedSection;
+                hole.BMHEnable = savedHole;
                 other.FBaseCutSpeed = savedOther[0];
                 other.FJiErCutSpeed = savedOther[1];
                 other.FPipelineSpeedMax = savedOther[2];

@@ -130,9 +130,13 @@ namespace 极耳切割.Tests
             panel.InitParam(0);
             Find<CheckBox>(panel, "chbx_TJCutEnable").Checked = true;
             Find<NumericUpDown>(panel, "numUD_TJSpeedM").Value = 0.05m;
+            // A new right tab height gives the right kill height what is left of the tab height.
+            Find<NumericUpDown>(panel, "numUD_RJH").Value = 2m;
+            decimal killHeight = Find<NumericUpDown>(panel, "numUD_RSH").Value;
             Confirm(panel);
 
             Reload();
+            Assert.Equal((float)killHeight, FormClassParam.fcMarkClass[0].jmcCutParamList[7].FHeight);
             UserControl_PowerFollowSetting fresh = Host(new UserControl_PowerFollowSetting());
             fresh.InitParam(0);
             Assert.True(Find<CheckBox>(fresh, "chbx_TJCutEnable").Checked);
