@@ -289,34 +289,34 @@ namespace 极耳切割
 			{
 				DateTime now = DateTime.Now;
 				// Card 0 saves under 卡1 and card 1 under 卡2.
-				string text = string.Format(Application.StartupPath + "\\Data\\卡{0}", jmcCardNum + 1);
+				string cardDir = string.Format(Application.StartupPath + "\\Data\\卡{0}", jmcCardNum + 1);
 				string path = DateTime.Now.ToString("yyyy-MM-dd");
-				string text2 = Path.Combine(text, path);
-				if (!Directory.Exists(text2))
+				string dayDir = Path.Combine(cardDir, path);
+				if (!Directory.Exists(dayDir))
 				{
-					Directory.CreateDirectory(text2);
+					Directory.CreateDirectory(dayDir);
 				}
 				// Today's folder is created first. For any daysToKeep of 1 or more it is newer
 				// than the cutoff and is kept.
-				CleanupOldFolders(text, 5);
+				CleanupOldFolders(cardDir, 5);
 				// The time folder has one-second resolution. Saves within the same second share
 				// it, and their data is appended to the same files.
-				string text3 = Path.Combine(text2, now.ToString(" HH - mm - ss"));
-				if (!Directory.Exists(text3))
+				string timeDir = Path.Combine(dayDir, now.ToString(" HH - mm - ss"));
+				if (!Directory.Exists(timeDir))
 				{
-					Directory.CreateDirectory(text3);
+					Directory.CreateDirectory(timeDir);
 				}
 				Thread.Sleep(100);
 				if (!bChange)
 				{
-					string text4 = Path.Combine(text3, "MarkSart.data");
+					string markStartFile = Path.Combine(timeDir, "MarkSart.data");
 					// A clone is dequeued so the live queue keeps its entries.
 					Queue queue = (Queue)jmcMarkStartQD.Clone();
-					if (!File.Exists(text4))
+					if (!File.Exists(markStartFile))
 					{
-						File.Create(text4).Close();
+						File.Create(markStartFile).Close();
 					}
-					using (BinaryWriter binaryWriter = new BinaryWriter(File.Open(text4, FileMode.Append)))
+					using (BinaryWriter binaryWriter = new BinaryWriter(File.Open(markStartFile, FileMode.Append)))
 					{
 						int count = queue.Count;
 						for (int i = 0; i < count; i++)
@@ -325,13 +325,13 @@ namespace 极耳切割
 							binaryWriter.Write(datas);
 						}
 					}
-					string text5 = Path.Combine(text3, "CutOver.data");
+					string cutOverFile = Path.Combine(timeDir, "CutOver.data");
 					queue = (Queue)jmcCutOverQD.Clone();
-					if (!File.Exists(text5))
+					if (!File.Exists(cutOverFile))
 					{
-						File.Create(text5).Close();
+						File.Create(cutOverFile).Close();
 					}
-					using (BinaryWriter binaryWriter2 = new BinaryWriter(File.Open(text5, FileMode.Append)))
+					using (BinaryWriter binaryWriter2 = new BinaryWriter(File.Open(cutOverFile, FileMode.Append)))
 					{
 						int count2 = queue.Count;
 						for (int j = 0; j < count2; j++)
@@ -340,13 +340,13 @@ namespace 极耳切割
 							binaryWriter2.Write(datas2);
 						}
 					}
-					string text6 = Path.Combine(text3, "MarkProcess.data");
+					string processFile = Path.Combine(timeDir, "MarkProcess.data");
 					queue = (Queue)MarkProcessQD.Clone();
-					if (!File.Exists(text6))
+					if (!File.Exists(processFile))
 					{
-						File.Create(text6).Close();
+						File.Create(processFile).Close();
 					}
-					using (BinaryWriter binaryWriter3 = new BinaryWriter(File.Open(text6, FileMode.Append)))
+					using (BinaryWriter binaryWriter3 = new BinaryWriter(File.Open(processFile, FileMode.Append)))
 					{
 						int count3 = queue.Count;
 						for (int k = 0; k < count3; k++)
@@ -359,13 +359,13 @@ namespace 极耳切割
 				else
 				{
 					// A changed save writes only the process data, to a separate file name.
-					string text7 = Path.Combine(text3, "MarkProcess1.data");
+					string changedProcessFile = Path.Combine(timeDir, "MarkProcess1.data");
 					Queue queue2 = (Queue)MarkProcessQD.Clone();
-					if (!File.Exists(text7))
+					if (!File.Exists(changedProcessFile))
 					{
-						File.Create(text7).Close();
+						File.Create(changedProcessFile).Close();
 					}
-					using (BinaryWriter binaryWriter4 = new BinaryWriter(File.Open(text7, FileMode.Append)))
+					using (BinaryWriter binaryWriter4 = new BinaryWriter(File.Open(changedProcessFile, FileMode.Append)))
 					{
 						int count4 = queue2.Count;
 						for (int l = 0; l < count4; l++)
@@ -496,10 +496,10 @@ namespace 极耳切割
 
 			// The jump target is the optic offset moved by FCutOutLH along Y.
 			PointF pointF = new PointF(jmcOpticParam.fOffsetX, jmcOpticParam.fOffsetY + jmcOtherSettingParam.FCutOutLH);
-			double num = pointF.X;
-			double num2 = pointF.Y;
-			double num3 = 0.0;
-			double num4 = 0.0;
+			double targetX = pointF.X;
+			double targetY = pointF.Y;
+			double caliX = 0.0;
+			double caliY = 0.0;
 			// With bXYFlip set the axes are swapped, so the X invert flag negates Y and the Y
 			// invert flag negates X. The same crossing is applied when the position is converted
 			// back below.
@@ -507,92 +507,92 @@ namespace 极耳切割
 			{
 				if (this.jmcOpticParam.bXInvert == 1)
 				{
-					num2 = 0.0 - num2;
+					targetY = 0.0 - targetY;
 				}
 				if (this.jmcOpticParam.bYInvert == 1)
 				{
-					num = 0.0 - num;
+					targetX = 0.0 - targetX;
 				}
 			}
 			else
 			{
 				if (this.jmcOpticParam.bXInvert == 1)
 				{
-					num = 0.0 - num;
+					targetX = 0.0 - targetX;
 				}
 				if (this.jmcOpticParam.bYInvert == 1)
 				{
-					num2 = 0.0 - num2;
+					targetY = 0.0 - targetY;
 				}
 			}
-			PCI_Mark_DirectInstruction.TKPCI_GetCaliXY(this.jmcOpticParam, num, num2, ref num3, ref num4);
-			double num5 = 0.001;
-			// num6 is the number of scan bits in 0.001 field units; with fAreaSize 100 it is 0.001
-			// * 65536 / 100 = 0.65536, so a 655-bit move is cut into 999 steps.
-			double num6 = num5 * 65536.0 / (double)jmcOpticParam.fAreaSize;
-			int num7 = Math.Abs((int)((num3 - (double)(int)n1) / num6));
-			int num8 = Math.Abs((int)((num4 - (double)(int)n2) / num6));
+			PCI_Mark_DirectInstruction.TKPCI_GetCaliXY(this.jmcOpticParam, targetX, targetY, ref caliX, ref caliY);
+			double stepLen = 0.001;
+			// bitsPerStep is the number of scan bits in 0.001 field units; with fAreaSize 100 it is
+			// 0.001 * 65536 / 100 = 0.65536, so a 655-bit move is cut into 999 steps.
+			double bitsPerStep = stepLen * 65536.0 / (double)jmcOpticParam.fAreaSize;
+			int steps = Math.Abs((int)((caliX - (double)(int)n1) / bitsPerStep));
+			int stepsY = Math.Abs((int)((caliY - (double)(int)n2) / bitsPerStep));
 			// Both axes use the larger step count, so X and Y arrive together along a straight
 			// line.
-			if (num8 > num7)
+			if (stepsY > steps)
 			{
-				num7 = num8;
+				steps = stepsY;
 			}
-			double num9 = (num3 - (double)(int)n1) / (double)num7;
-			double num10 = (num4 - (double)(int)n2) / (double)num7;
-			double num11 = (int)n1 + num9;
-			double num12 = (int)n2 + num10;
+			double stepX = (caliX - (double)(int)n1) / (double)steps;
+			double stepY = (caliY - (double)(int)n2) / (double)steps;
+			double curX = (int)n1 + stepX;
+			double curY = (int)n2 + stepY;
 			// The loop stops one step short and the exact target is sent below, so rounding in the
 			// running sums never leaves the scanner off target. When both distances are under one
-			// step, num7 is 0, the loop does not run and only the final move is sent.
-			for (int num13 = 1; num13 < num7; num13++)
+			// step, steps is 0, the loop does not run and only the final move is sent.
+			for (int i = 1; i < steps; i++)
 			{
 				// The ushort casts drop the fractional part of each intermediate point.
-				PCI_Mark_DirectInstruction.TE200_SetXY(jmcCardNum, (ushort)num11, (ushort)num12, 0, 0);
-				num11 += num9;
-				num12 += num10;
+				PCI_Mark_DirectInstruction.TE200_SetXY(jmcCardNum, (ushort)curX, (ushort)curY, 0, 0);
+				curX += stepX;
+				curY += stepY;
 			}
-			PCI_Mark_DirectInstruction.TE200_SetXY(jmcCardNum, (ushort)num3, (ushort)num4, 0, 0);
-			float num14 = 0f;
-			float num15 = 0f;
-			double num16 = (double)(32767f / (float)jmcOpticParam.fAreaSize * 2f / 1.000061041 * jmcOpticParam.fGainX);
-			double num17 = (double)(32767f / (float)jmcOpticParam.fAreaSize * 2f / 1.000041001 * jmcOpticParam.fGainY);
+			PCI_Mark_DirectInstruction.TE200_SetXY(jmcCardNum, (ushort)caliX, (ushort)caliY, 0, 0);
+			float posX = 0f;
+			float posY = 0f;
+			double bitsPerUnitX = (double)(32767f / (float)jmcOpticParam.fAreaSize * 2f / 1.000061041 * jmcOpticParam.fGainX);
+			double bitsPerUnitY = (double)(32767f / (float)jmcOpticParam.fAreaSize * 2f / 1.000041001 * jmcOpticParam.fGainY);
 			if (jmcOpticParam.bXYFlip == 1)
 			{
 				// n1 and n2 were read before the move, so the logged position is where the scanner
 				// started, not the target. 32767 is taken as the field centre.
-				num14 = (float)(((int)n2 - 32767) / num16);
-				num15 = (float)(((int)n1 - 32767) / num17);
+				posX = (float)(((int)n2 - 32767) / bitsPerUnitX);
+				posY = (float)(((int)n1 - 32767) / bitsPerUnitY);
 				if (jmcOpticParam.bXInvert == 1)
 				{
-					num15 = 0f - num15;
+					posY = 0f - posY;
 				}
 				if (jmcOpticParam.bYInvert == 1)
 				{
-					num14 = 0f - num14;
+					posX = 0f - posX;
 				}
 			}
 			else
 			{
-				num14 = (float)(((int)n1 - 32767) / num16);
-				num15 = (float)(((int)n2 - 32767) / num17);
+				posX = (float)(((int)n1 - 32767) / bitsPerUnitX);
+				posY = (float)(((int)n2 - 32767) / bitsPerUnitY);
 				if (jmcOpticParam.bXInvert == 1)
 				{
-					num14 = 0f - num14;
+					posX = 0f - posX;
 				}
 				if (jmcOpticParam.bYInvert == 1)
 				{
-					num15 = 0f - num15;
+					posY = 0f - posY;
 				}
 			}
 
 			if (jmcCardNum == 0)
 			{
-				Tools.AddMessage(string.Format("振镜位置fX：{0}, fY:{1}；bit值X：{2},bit值Y：{3}", num14, num15, (int)n1, (int)n2), Log.LogType.Main1, Color.Green);
+				Tools.AddMessage(string.Format("振镜位置fX：{0}, fY:{1}；bit值X：{2},bit值Y：{3}", posX, posY, (int)n1, (int)n2), Log.LogType.Main1, Color.Green);
 			}
 			else
 			{
-				Tools.AddMessage(string.Format("振镜位置fX：{0}, fY:{1}；bit值X：{2},bit值Y：{3}", num14, num15, (int)n1, (int)n2), Log.LogType.Main2, Color.Green);
+				Tools.AddMessage(string.Format("振镜位置fX：{0}, fY:{1}；bit值X：{2},bit值Y：{3}", posX, posY, (int)n1, (int)n2), Log.LogType.Main2, Color.Green);
 			}
 		}
 
