@@ -598,28 +598,28 @@ namespace 极耳切割
             double DF_STEP_LEN = 0.001;
 
             double r = Math.Sqrt((fXEnd - fXStart) * (fXEnd - fXStart) + (fYEnd - fYStart) * (fYEnd - fYStart)); //长度
-            // Start and end must differ: a zero length makes n99 0, and the step becomes a
+            // Start and end must differ: a zero length makes stepCount 0, and the step becomes a
             // division by zero. ScanMoveIntoPosition2 returns before this happens when the points
-            // are equal. Example: from (0,0) to (0.01,0), n99 is 10 and the step is 0.001. The
-            // loop sends 0.001 to 0.009, and the final call sends 0.010.
-            double n99 = r / DF_STEP_LEN;
+            // are equal. Example: from (0,0) to (0.01,0), stepCount is 10 and the step is 0.001.
+            // The loop sends 0.001 to 0.009, and the final call sends 0.010.
+            double stepCount = r / DF_STEP_LEN;
 
-            fX = (fXEnd - fXStart) / n99;
-            fY = (fYEnd - fYStart) / n99;
+            fX = (fXEnd - fXStart) / stepCount;
+            fY = (fYEnd - fYStart) / stepCount;
 
-            double n100 = fXStart + fX;
-            double n101 = fYStart + fY;
-            int n98 = (int)n99;
-            for (int n103 = 1; n103 < n98; n103++)
+            double curX = fXStart + fX;
+            double curY = fYStart + fY;
+            int steps = (int)stepCount;
+            for (int i = 1; i < steps; i++)
             {
-                GotoScanPos(new PointF((float)n100, (float)n101));
-                n100 = n100 + fX;
-                n101 = n101 + fY;
+                GotoScanPos(new PointF((float)curX, (float)curY));
+                curX = curX + fX;
+                curY = curY + fY;
             }
 
 
             //最后一个点
-            GotoScanPos(new PointF((float)n100, (float)n101));
+            GotoScanPos(new PointF((float)curX, (float)curY));
 
             ret = 0;
             return ret;
