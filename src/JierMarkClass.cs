@@ -230,8 +230,8 @@ namespace 极耳切割
 			this.jmcCardNum = card;
 			// Card 0 is the positive-electrode laser; any other number is treated as the negative
 			// one for log types and name.
-			this.jmcMainType = (Log.LogType)((card == 0) ? 100 : 101);
-			this.jmcIOType = (Log.LogType)((card == 0) ? 15 : 16);
+			this.jmcMainType = card == 0 ? Log.LogType.Main1 : Log.LogType.Main2;
+			this.jmcIOType = card == 0 ? Log.LogType.IO1 : Log.LogType.IO2;
 			this.jmcLaserName = ((card == 0) ? "正极激光" : "负极激光");
 			this.jmcMainMessages = new Queue<Log.LogItem>();
 			this.jmcIOMessages = new Queue<Log.LogItem>();
@@ -246,7 +246,7 @@ namespace 极耳切割
 				PCI_Mark_DirectInstruction.TKPCI_SetStop(jmcCardNum);
 				Thread.Sleep(10);
 			}
-			Tools.AddMessage(string.Format("清除卡{0}数据2次！！", jmcCardNum), (Log.LogType)((jmcCardNum == 0) ? 100 : 101), Color.Blue);
+			Tools.AddMessage(string.Format("清除卡{0}数据2次！！", jmcCardNum), jmcCardNum == 0 ? Log.LogType.Main1 : Log.LogType.Main2, Color.Blue);
 		}
 
 		private void CleanupOldFolders(string baseDirectory, int daysToKeep)
@@ -464,7 +464,7 @@ namespace 极耳切割
 			thCard = new Thread(MarkProcess_MarkFly);
 			thCard.IsBackground = true;
 			thCard.Start();
-			Tools.AddMessage("直线跳切回起始点生成完毕", (Log.LogType)((jmcCardNum == 0) ? 100 : 101), Color.Orange);
+			Tools.AddMessage("直线跳切回起始点生成完毕", jmcCardNum == 0 ? Log.LogType.Main1 : Log.LogType.Main2, Color.Orange);
 		}
 
 		private void PointJump()
