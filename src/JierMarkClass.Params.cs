@@ -30,18 +30,18 @@ namespace 极耳切割
             TKPCI_SetPower tkp;
             tkp = new TKPCI_SetPower();
 
-            float bit = listPar[0].fFre;
-            float bitp = listPar[0].fPowerPercent;
+            float fre = listPar[0].fFre;
+            float power = listPar[0].fPowerPercent;
             // fCenterFre comes from the pulse-width table set in OSParamInit.
-            float ci = jmcLaserTypeParam.fCenterFre / bit;
+            float ci = jmcLaserTypeParam.fCenterFre / fre;
 
             //新模板支持自定义，所以暂时不进行判断字母名称
             if (listPar[0].BUser)//首个字母为非A
             {
                 tkp.fPowerMin = jgDown;
-                tkp.fPowerMax = bitp;//第四列J4
+                tkp.fPowerMax = power;//第四列J4
                 tkp.fFreqMin = jmcLadderParam.fMinFreA;
-                tkp.fFreqMax = bit;
+                tkp.fFreqMax = fre;
                 tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
                 tkp.pipeSpeedMin = .1f;
                 jmcListSetPower.Add(tkp);
@@ -66,102 +66,102 @@ namespace 极耳切割
             // Rows 1 to 5 take minimum frequencies B, C, D, E and MH, and rows 6 to 9 reuse B to
             // E. Every row from here on takes minimum power 70, the table's power as maximum and
             // 0.1 as minimum pipeline speed.
-            float bit1 = listPar[1].fFre;
-            float bitp1 = listPar[1].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit1;
+            float fre1 = listPar[1].fFre;
+            float power1 = listPar[1].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre1;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp1;
+            tkp.fPowerMax = power1;
             tkp.fFreqMin = jmcLadderParam.fMinFreB;
-            tkp.fFreqMax = bit1;
+            tkp.fFreqMax = fre1;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit2 = listPar[2].fFre;
-            float bitp2 = listPar[2].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit2;
+            float fre2 = listPar[2].fFre;
+            float power2 = listPar[2].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre2;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp2;
+            tkp.fPowerMax = power2;
             tkp.fFreqMin = jmcLadderParam.fMinFreC;
-            tkp.fFreqMax = bit2;
+            tkp.fFreqMax = fre2;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit3 = listPar[3].fFre;
-            float bitp3 = listPar[3].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit3;
+            float fre3 = listPar[3].fFre;
+            float power3 = listPar[3].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre3;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp3;
+            tkp.fPowerMax = power3;
             tkp.fFreqMin = jmcLadderParam.fMinFreD;
-            tkp.fFreqMax = bit3;
+            tkp.fFreqMax = fre3;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit4 = listPar[4].fFre;
-            float bitp4 = listPar[4].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit4;
+            float fre4 = listPar[4].fFre;
+            float power4 = listPar[4].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre4;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp4;
+            tkp.fPowerMax = power4;
             tkp.fFreqMin = jmcLadderParam.fMinFreE;
-            tkp.fFreqMax = bit4;
+            tkp.fFreqMax = fre4;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit5 = listPar[5].fFre;
-            float bitp5 = listPar[5].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit5;
+            float fre5 = listPar[5].fFre;
+            float power5 = listPar[5].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre5;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp5;
+            tkp.fPowerMax = power5;
             tkp.fFreqMin = jmcLadderParam.fMinFreMH;
-            tkp.fFreqMax = bit5;
+            tkp.fFreqMax = fre5;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit6 = listPar[6].fFre;
-            float bitp6 = listPar[6].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit6;
+            float fre6 = listPar[6].fFre;
+            float power6 = listPar[6].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre6;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp6;
+            tkp.fPowerMax = power6;
             tkp.fFreqMin = jmcLadderParam.fMinFreB;
-            tkp.fFreqMax = bit6;
+            tkp.fFreqMax = fre6;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit7 = listPar[7].fFre;
-            float bitp7 = listPar[7].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit7;
+            float fre7 = listPar[7].fFre;
+            float power7 = listPar[7].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre7;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp7;
+            tkp.fPowerMax = power7;
             tkp.fFreqMin = jmcLadderParam.fMinFreC;
-            tkp.fFreqMax = bit7;
+            tkp.fFreqMax = fre7;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit8 = listPar[8].fFre;
-            float bitp8 = listPar[8].fPowerPercent;
-            ci = jmcLaserTypeParam.fCenterFre / bit8;
+            float fre8 = listPar[8].fFre;
+            float power8 = listPar[8].fPowerPercent;
+            ci = jmcLaserTypeParam.fCenterFre / fre8;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp8;
+            tkp.fPowerMax = power8;
             tkp.fFreqMin = jmcLadderParam.fMinFreD;
-            tkp.fFreqMax = bit8;
+            tkp.fFreqMax = fre8;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
 
-            float bit9 = listPar[9].fFre;
-            float bitp9 = listPar[9].fPowerPercent;
+            float fre9 = listPar[9].fFre;
+            float power9 = listPar[9].fPowerPercent;
             tkp.fPowerMin = jgDown;
-            tkp.fPowerMax = bitp9;
+            tkp.fPowerMax = power9;
             tkp.fFreqMin = jmcLadderParam.fMinFreE;
-            tkp.fFreqMax = bit9;
+            tkp.fFreqMax = fre9;
             tkp.pipeSpeed = jmcOtherSettingParam.FPipelineSpeedMax;
-            ci = jmcLaserTypeParam.fCenterFre / bit9;
+            ci = jmcLaserTypeParam.fCenterFre / fre9;
             tkp.pipeSpeedMin = .1f;
             jmcListSetPower.Add(tkp);
         }
