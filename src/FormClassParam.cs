@@ -635,8 +635,8 @@ namespace 极耳切割
             float tempx = 0;
             float tempy = 0;
 
-            float templX = (float)0;
-            float templY = (float)0;
+            float templX = 0;
+            float templY = 0;
 
             // tanθ is the slope of both side edges; it is divided by only when θ is not exactly
             // 90°.
@@ -768,9 +768,9 @@ namespace 极耳切割
             float tempx = 0;
             float tempy = 0;
 
-            float templX = (float)0;
-            float templY = (float)0;
-            float temprY = (float)0;
+            float templX = 0;
+            float templY = 0;
+            float temprY = 0;
 
             float tempk = (float)System.Math.Tan(fInclineAngle * System.Math.PI / 180f);//计算出大的倾斜角
 
@@ -907,9 +907,9 @@ namespace 极耳切割
             float tempx = 0;
             float tempy = 0;
 
-            float templX = (float)0;
-            float templY = (float)0;
-            float temprY = (float)0;
+            float templX = 0;
+            float templY = 0;
+            float temprY = 0;
 
             float tempk = (float)System.Math.Tan(fInclineAngle * System.Math.PI / 180f);//计算出大的倾斜角
 
@@ -977,8 +977,8 @@ namespace 极耳切割
 
             float tempsd = (float)(tempval);
 
-            templX = tempx + (float)(tempsd) * (float)System.Math.Cos((fAngle)*System.Math.PI / 180f);
-            templY = tempy + (float)(tempsd) * (float)System.Math.Sin((fAngle)*System.Math.PI / 180f);
+            templX = tempx + tempsd * (float)System.Math.Cos((fAngle)*System.Math.PI / 180f);
+            templY = tempy + tempsd * (float)System.Math.Sin((fAngle)*System.Math.PI / 180f);
             fcJierObject.LineTop.dStartX = X0 + tempx;
             fcJierObject.LineTop.dStartY = Y0 + tempy;
             fcJierObject.LineTop.dEndX = X0 + templX;

@@ -221,7 +221,7 @@ namespace 极耳切割
             // Frequency becomes a period count: 1e6 / fFreq / 40. For example, 20 gives 1250, sent
             // as E2 04 00. fFreq must be nonzero.
             float freq = (float)Math.Pow(10, 6) / fFreq;
-            freq = freq / (float)(20) / (float)(2);
+            freq = freq / 20f / 2f;
             byte[] freqStr = new byte[3];
 
             freqStr[0] = Convert.ToByte(((int)freq & 0x00ffff) & 0xff);
@@ -236,7 +236,7 @@ namespace 极耳切割
         {
             float freq = (float)Math.Pow(10, 6) / fFreq;
             byte[] freqStr = new byte[3];
-            freq = freq / (float)(20) / (float)(2);
+            freq = freq / 20f / 2f;
 
             freqStr[0] = Convert.ToByte(((int)freq & 0x00ffff) & 0xff);
             freqStr[1] = Convert.ToByte(((((int)freq & 0x00ffff) & 0xffff00) >> 8) & 0xff);
@@ -296,8 +296,8 @@ namespace 极耳切割
         {
             float freq = (float)Math.Pow(10, 6) / fFreqMax;
             float freq1 = (float)Math.Pow(10, 6) / fFreqMin;
-            freq = freq / (float)(20) / (float)(2);
-            freq1 = freq1 / (float)(20) / (float)(2);
+            freq = freq / 20f / 2f;
+            freq1 = freq1 / 20f / 2f;
             // Here the speed span is divided by the difference of the two period counts. For
             // example, 20 and 40 give counts 1250 and 625.
             freq = Math.Abs((fSpeedMax - fSpeedMin) / 60 * 10 / fCoderMul*16 / (freq - freq1));

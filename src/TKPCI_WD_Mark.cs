@@ -229,7 +229,7 @@ namespace 极耳切割
                 }
                 byType = 0x80;
                 byGroup = 0x01;
-                int iDatas = (int)1000;
+                int iDatas = 1000;
 
                 iRetVal = TKPCI_NativeMethods.TKPCI_BufferSetTime(iCardNumber, byType, byGroup, iDatas, BufferDatas, ref iAddrIndex);
                 if (iRetVal < 0)
@@ -259,7 +259,7 @@ namespace 极耳切割
                 byGroup = 0x01;
                 // Time group 0x01 is left at 10. SetFreq also writes time group 0x01, so the order
                 // of the two calls in the buffer decides which value is queued last.
-                iDatas = (int)10;
+                iDatas = 10;
 
                 iRetVal = TKPCI_NativeMethods.TKPCI_BufferSetTime(iCardNumber, byType, byGroup, iDatas, BufferDatas, ref iAddrIndex);
                 if (iRetVal < 0)
@@ -295,7 +295,7 @@ namespace 极耳切割
                 // power byte.
                 byType = 0x80;
                 byGroup = 0x01;
-                int iDatas = (int)1000;
+                int iDatas = 1000;
 
                 iRetVal = TKPCI_NativeMethods.TKPCI_BufferSetTime(iCardNumber, byType, byGroup, iDatas, BufferDatas, ref iAddrIndex);
                 if (iRetVal < 0)
@@ -323,7 +323,7 @@ namespace 极耳切割
                 }
                 byType = 0x80;
                 byGroup = 0x01;
-                iDatas = (int)10;
+                iDatas = 10;
 
                 iRetVal = TKPCI_NativeMethods.TKPCI_BufferSetTime(iCardNumber, byType, byGroup, iDatas, BufferDatas, ref iAddrIndex);
                 if (iRetVal < 0)
