@@ -101,13 +101,13 @@ namespace 极耳切割
                 else if (FormClassParam.fcTabMode == TabMode.斜边4680)
                 {
                     // All three values come from index 0 and not from index i.
-                    float sinDis = jmcJiErSizeParams[0].fRotAngle;
-                    float cosDis = jmcJiErSizeParams[0].fRotAngle2;
+                    float fRotAngle = jmcJiErSizeParams[0].fRotAngle;
+                    float fRotAngle2 = jmcJiErSizeParams[0].fRotAngle2;
                     float rtrTopWidth = jmcJiErSizeParams[0].fJierTopWidth;
                     // yetDis = sin(180° − a) · sin(a + b) · sin(b) · top width, with a = fRotAngle
                     // and b = fRotAngle2 taken from the first size group for every group. For
                     // example, a = 30, b = 60 and width 10 give 0.5 · 1 · 0.866 · 10 ≈ 4.33.
-                    float yetDis = (float)(Math.Sin(((180f - sinDis) * Math.PI) / 180) * Math.Sin(((sinDis + cosDis) * Math.PI) / 180) * Math.Sin(((cosDis) * Math.PI) / 180) * rtrTopWidth);
+                    float yetDis = (float)(Math.Sin(((180f - fRotAngle) * Math.PI) / 180) * Math.Sin(((fRotAngle + fRotAngle2) * Math.PI) / 180) * Math.Sin(((fRotAngle2) * Math.PI) / 180) * rtrTopWidth);
                     // f runs from −1, so each group adds iCount + 1 tab objects, offset by 0,
                     // yetDis, 2·yetDis and so on. jmcListJierObj then has more entries than
                     // jmcJiErSizeParams, and the two lists are not index-aligned in this mode.
@@ -127,12 +127,12 @@ namespace 极耳切割
                 switch (FormClassParam.fcTabMode)
                 {
                     case TabMode.常规极耳:
-                        float KBfTop = 0;
+                        float fTotalMul = 0;
                         for (int i = 0; i < jmcJiErSizeParams.Count; i++)
                         {
-                            // KBfTop is the sum of fILMul over all size groups, and the same total
+                            // fTotalMul is the sum of fILMul over all size groups, and the same total
                             // is passed to every Section call.
-                            KBfTop +=jmcJiErSizeParams[i].fILMul;
+                            fTotalMul +=jmcJiErSizeParams[i].fILMul;
                         }
                         //常规极耳
                         for (int j1 = 0; j1 < jmcListJierObj.Count; j1++)
@@ -151,11 +151,11 @@ namespace 极耳切割
                                     // Section11.
                                     if (jmcMarkHoleParam.IMHType == 0)
                                     {
-                                        Section(objList, objLists, ref curFly, tagMarkPen, j1, KBfTop);
+                                        Section(objList, objLists, ref curFly, tagMarkPen, j1, fTotalMul);
                                     }
                                     else
                                     {
-                                        Section11(objList, objLists, ref curFly, tagMarkPen, j1, KBfTop);
+                                        Section11(objList, objLists, ref curFly, tagMarkPen, j1, fTotalMul);
                                     }
                                     jmcJiPianList.Add(objLists);
                                 }
@@ -353,7 +353,7 @@ namespace 极耳切割
                                     // With waste cutting on, the closing type-6 line is 50
                                     // shorter. For example, fTotalLen 300 makes it start at
                                     // dStartX + 250 instead of + 300.
-                                    float legoth = jmcWasteCutParam.bWasteCutEanble ? 50 : 0;
+                                    float fWasteCutTrim = jmcWasteCutParam.bWasteCutEanble ? 50 : 0;
                                     tagMarkPen.fSpeed = tagJESParam.fLSParam.fSpeed;
                                     objList.iWave = tagJESParam.fLSParam.iWave;
                                     objs.Clear();
@@ -374,7 +374,7 @@ namespace 极耳切割
                                     tagMarkPen.fSpeed = tagJESParam.fLLParam.fSpeed;
                                     objList.iWave = tagJESParam.fLLParam.iWave;
                                     objs.Clear();
-                                    objBJ.fLineStartPointX = jmcListJierObj[j1].LineLeft.dStartX + jmcJiErSizeParams[j1].fTotalLen - legoth;
+                                    objBJ.fLineStartPointX = jmcListJierObj[j1].LineLeft.dStartX + jmcJiErSizeParams[j1].fTotalLen - fWasteCutTrim;
                                     objBJ.fLineStartPointY = jmcListJierObj[j1].LineLeft.dStartY;
                                     objBJ.fLineEndPointX = jmcListJierObj[j1].LineLeft.dStartX;
                                     objBJ.fLineEndPointY = jmcListJierObj[j1].LineLeft.dStartY;

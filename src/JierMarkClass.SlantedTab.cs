@@ -52,8 +52,8 @@ namespace 极耳切割
             {
                 // With waste cutting on, the closing line is 50 shorter and the last 50.1 follow
                 // the waste strokes.
-                float legoth = jmcWasteCutParam.bWasteCutEanble ? 50 : 0;
-                AddCutStroke(objLists, objList, pen, CutLineObj(fX + jmcJiErSizeParams[index].fTotalLen - legoth, fY, fX, fY), 6, tagJESParam.fLLParam);
+                float fWasteCutTrim = jmcWasteCutParam.bWasteCutEanble ? 50 : 0;
+                AddCutStroke(objLists, objList, pen, CutLineObj(fX + jmcJiErSizeParams[index].fTotalLen - fWasteCutTrim, fY, fX, fY), 6, tagJESParam.fLLParam);
                 if (jmcWasteCutParam.bWasteCutEanble)
                 {
                     // 废料切
