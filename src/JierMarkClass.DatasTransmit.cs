@@ -557,19 +557,19 @@ namespace 极耳切割
         /// </summary>
         private void CenterLocation(List<TKPCI_Object> objs, TKPCI_Object obj, ELW_MARK_PEN pen, TKPCI_ObjectList objList, List<TKPCI_ObjectList> objLists, JiErSectionParam JESectionParam)
         {
-            // single is the length of the top line. hLRadius is the full hole width, which is the
-            // diameter plus twice the arc radius.
-            float single = FormClassParam.fcJierObject.LineTop.dEndX - FormClassParam.fcJierObject.LineTop.dStartX;
-            float hLRadius = jmcMarkHoleParam.FDiameter + jmcMarkHoleParam.FArcRadius * 2;
+            // fTopLineLen is the length of the top line. fHoleWidth is the full hole width, which is
+            // the diameter plus twice the arc radius.
+            float fTopLineLen = FormClassParam.fcJierObject.LineTop.dEndX - FormClassParam.fcJierObject.LineTop.dStartX;
+            float fHoleWidth = jmcMarkHoleParam.FDiameter + jmcMarkHoleParam.FArcRadius * 2;
             pen.fSpeed = JESectionParam.fTJParam.fSpeed;
             objList.iWave = JESectionParam.fTJParam.iWave;
             objs.Clear();
             obj.fLineStartPointX = FormClassParam.fcJierObject.LineTop.dStartX;
             obj.fLineStartPointY = FormClassParam.fcJierObject.LineTop.dStartY;
-            // Each side segment is single/2 − hLRadius/2 long, which leaves a centred gap of width
-            // hLRadius for the hole. For example, top 20, diameter 2 and arc 0.5 give hLRadius 3,
-            // segments of 8.5, and a gap from 8.5 to 11.5.
-            obj.fLineEndPointX = FormClassParam.fcJierObject.LineTop.dStartX + (single / 2 - hLRadius / 2);
+            // Each side segment is fTopLineLen/2 − fHoleWidth/2 long, which leaves a centred gap of
+            // width fHoleWidth for the hole. For example, top 20, diameter 2 and arc 0.5 give
+            // fHoleWidth 3, segments of 8.5, and a gap from 8.5 to 11.5.
+            obj.fLineEndPointX = FormClassParam.fcJierObject.LineTop.dStartX + (fTopLineLen / 2 - fHoleWidth / 2);
             // Both segments reuse the top line's start Y.
             obj.fLineEndPointY = FormClassParam.fcJierObject.LineTop.dStartY;
             obj.Pen.fPower = pen.fPower;
@@ -584,16 +584,16 @@ namespace 极耳切割
 
             // The hole starts where the left segment ends.
             LocationHoleDesign(objLists, pen,
-                FormClassParam.fcJierObject.LineTop.dStartX + (single / 2 - hLRadius / 2),
+                FormClassParam.fcJierObject.LineTop.dStartX + (fTopLineLen / 2 - fHoleWidth / 2),
                 FormClassParam.fcJierObject.LineTop.dStartY, 6, JESectionParam, true);
 
             // The pen speed and wave are set again before the right segment.
             pen.fSpeed = JESectionParam.fTJParam.fSpeed;
             objList.iWave = JESectionParam.fTJParam.iWave;
             objs.Clear();
-            // The right segment mirrors the left one, ending at the top line's end X. If hLRadius
-            // exceeds single, both segments run backwards.
-            obj.fLineStartPointX = FormClassParam.fcJierObject.LineTop.dEndX - (single / 2 - hLRadius / 2);
+            // The right segment mirrors the left one, ending at the top line's end X. If fHoleWidth
+            // exceeds fTopLineLen, both segments run backwards.
+            obj.fLineStartPointX = FormClassParam.fcJierObject.LineTop.dEndX - (fTopLineLen / 2 - fHoleWidth / 2);
             obj.fLineStartPointY = FormClassParam.fcJierObject.LineTop.dStartY;
             obj.fLineEndPointX = FormClassParam.fcJierObject.LineTop.dEndX;
             obj.fLineEndPointY = FormClassParam.fcJierObject.LineTop.dStartY;
