@@ -140,14 +140,14 @@ namespace 极耳切割
                             if (thCard != null)
                             {
                                 thCard.Abort();
-                                int conuter = 0;
+                                int counter = 0;
                                 while (thCard.IsAlive)
                                 {
-                                    conuter++;
-                                    if (conuter > 20)
+                                    counter++;
+                                    if (counter > 20)
                                     {
                                         Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                        conuter = 0;
+                                        counter = 0;
                                     }
                                     Thread.Sleep(1);
                                 }
@@ -188,14 +188,14 @@ namespace 极耳切割
                                 if (thCard != null)
                                 {
                                     thCard.Abort();
-                                    int conuter = 0;
+                                    int counter = 0;
                                     while (thCard.IsAlive)
                                     {
-                                        conuter++;
-                                        if (conuter > 20)
+                                        counter++;
+                                        if (counter > 20)
                                         {
                                             Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                            conuter = 0;
+                                            counter = 0;
                                         }
                                         Thread.Sleep(1);
                                     }
@@ -227,14 +227,14 @@ namespace 极耳切割
                                     if (thCard != null)
                                     {
                                         thCard.Abort();
-                                        int conuter = 0;
+                                        int counter = 0;
                                         while (thCard.IsAlive)
                                         {
-                                            conuter++;
-                                            if (conuter > 20)
+                                            counter++;
+                                            if (counter > 20)
                                             {
                                                 Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                                conuter = 0;
+                                                counter = 0;
                                             }
                                             Thread.Sleep(1);
                                         }
@@ -268,14 +268,14 @@ namespace 极耳切割
                                 if (thCard != null)
                                 {
                                     thCard.Abort();
-                                    int conuter = 0;
+                                    int counter = 0;
                                     while (thCard.IsAlive)
                                     {
-                                        conuter++;
-                                        if (conuter > 20)
+                                        counter++;
+                                        if (counter > 20)
                                         {
                                             Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                            conuter = 0;
+                                            counter = 0;
                                         }
                                         Thread.Sleep(1);
                                     }
@@ -304,14 +304,14 @@ namespace 极耳切割
                                     if (thCard != null)
                                     {
                                         thCard.Abort();
-                                        int conuter = 0;
+                                        int counter = 0;
                                         while (thCard.IsAlive)
                                         {
-                                            conuter++;
-                                            if (conuter > 20)
+                                            counter++;
+                                            if (counter > 20)
                                             {
                                                 Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                                conuter = 0;
+                                                counter = 0;
                                             }
                                             Thread.Sleep(1);
                                         }
@@ -336,14 +336,14 @@ namespace 极耳切割
                             if (thCard != null)
                             {
                                 thCard.Abort();
-                                int conuter = 0;
+                                int counter = 0;
                                 while (thCard.IsAlive)
                                 {
-                                    conuter++;
-                                    if (conuter > 20)
+                                    counter++;
+                                    if (counter > 20)
                                     {
                                         Tools.AddMessage("清除发送线程卡顿", jmcCardNum == 0 ? Log.LogType.Card0 : Log.LogType.Card1, Color.Red);
-                                        conuter = 0;
+                                        counter = 0;
                                     }
                                     Thread.Sleep(1);
                                 }
@@ -536,8 +536,8 @@ namespace 极耳切割
             ulong bits = 0x00;
             byte[] bDatas;
             Queue queue = (Queue)jmcWaitStartQD.Clone();
-            Stopwatch sw111 = new Stopwatch();
-            sw111.Restart();
+            Stopwatch sw = new Stopwatch();
+            sw.Restart();
             while (queue.Count > 0)
             {
                 PCI_Mark_BufferInstruction.TKPCI_GetCardState(jmcCardNum, ref bits);
@@ -547,8 +547,8 @@ namespace 极耳切割
                     PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(jmcCardNum, bDatas);
                 }
             }
-            sw111.Stop();
-            Tools.AddMessage(path + "直线跳切数据下发时间" + sw111.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
+            sw.Stop();
+            Tools.AddMessage(path + "直线跳切数据下发时间" + sw.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
         }
         void MarkProcess_MarkFly()
         {
@@ -711,8 +711,8 @@ namespace 极耳切割
             {
                 queue = (Queue)jmcMarkStartNoPointQD.Clone();
             }
-            Stopwatch sw111 = new Stopwatch();
-            sw111.Restart();
+            Stopwatch sw = new Stopwatch();
+            sw.Restart();
             while (queue.Count > 0)
             {
                 PCI_Mark_BufferInstruction.TKPCI_GetCardState(jmcCardNum, ref bits);
@@ -722,8 +722,8 @@ namespace 极耳切割
                     PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(jmcCardNum, bDatas);
                 }
             }
-            sw111.Stop();
-            Tools.AddMessage(path + "出光数据下发时间" + sw111.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
+            sw.Stop();
+            Tools.AddMessage(path + "出光数据下发时间" + sw.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
         }
         public void CutOver_MarkFly(string path, Log.LogType type)
         {
@@ -738,8 +738,8 @@ namespace 极耳切割
             {
                 queue = (Queue)jmcWaitCutOverQD.Clone();
             }
-            Stopwatch sw111 = new Stopwatch();
-            sw111.Restart();
+            Stopwatch sw = new Stopwatch();
+            sw.Restart();
             while (queue.Count > 0)
             {
                 PCI_Mark_BufferInstruction.TKPCI_GetCardState(jmcCardNum, ref bits);
@@ -749,16 +749,16 @@ namespace 极耳切割
                     PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(jmcCardNum, bDatas);
                 }
             }
-            sw111.Stop();
-            Tools.AddMessage(path + "切入数据下发时间" + sw111.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
+            sw.Stop();
+            Tools.AddMessage(path + "切入数据下发时间" + sw.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
         }
         public void CutLine_MarkFly(string path, Log.LogType type)
         {
             ulong bits = 0x00;
             byte[] bDatas;
             Queue queue = (Queue)jmcCutLineQD.Clone();
-            Stopwatch sw111 = new Stopwatch();
-            sw111.Restart();
+            Stopwatch sw = new Stopwatch();
+            sw.Restart();
             while (queue.Count > 0)
             {
                 PCI_Mark_BufferInstruction.TKPCI_GetCardState(jmcCardNum, ref bits);
@@ -768,8 +768,8 @@ namespace 极耳切割
                     PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(jmcCardNum, bDatas);
                 }
             }
-            sw111.Stop();
-            Tools.AddMessage(path + "直线数据下发时间" + sw111.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
+            sw.Stop();
+            Tools.AddMessage(path + "直线数据下发时间" + sw.ElapsedMilliseconds.ToString("f0") + "ms", type, Color.Green);
         }
         /// <summary>
         /// Only bit iMask is in the mask, so other outputs keep their state. Example: iMask 4 with

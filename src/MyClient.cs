@@ -96,7 +96,7 @@ namespace 极耳切割
                 so.socket = socket;
                 so.point = myobject.point;
 
-                socket.BeginReceive(so.byts, 0, so.byts.Length, SocketFlags.None, new AsyncCallback(RecvieveCallback), so);
+                socket.BeginReceive(so.byts, 0, so.byts.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), so);
                 m_nReconectNum = 0;
                 bSucceed = true;
                 ConnSucceed.Invoke();
@@ -127,7 +127,7 @@ namespace 极耳切割
         /// 接收数据回调
         /// </summary>
         /// <param name="ar"></param>
-        private void RecvieveCallback(IAsyncResult ar)
+        private void ReceiveCallback(IAsyncResult ar)
         {
 
             Myobject myobject = ar.AsyncState as Myobject;
@@ -142,7 +142,7 @@ namespace 极耳切割
                     // the same buffer right after the handler returns, so copy the data before
                     // keeping it.
                     RecieveData.Invoke(myobject.byts, length);
-                    socket.BeginReceive(myobject.byts, 0, myobject.byts.Length, SocketFlags.None, new AsyncCallback(RecvieveCallback), myobject);
+                    socket.BeginReceive(myobject.byts, 0, myobject.byts.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), myobject);
                 }
 
                 //当length为0时，代表服务端关闭，重新连接

@@ -71,11 +71,11 @@ namespace 极耳切割
         private void LoadXML()
         {
             osXml2 = new XMLHelper(strPath2);
-            string[] chiele_osNodes = new string[] { };
+            string[] childNodes = new string[] { };
             bool bRead = false;
             try
             {
-                chiele_osNodes = osXml2.ReadChildNode();
+                childNodes = osXml2.ReadChildNode();
             }
             catch
             {

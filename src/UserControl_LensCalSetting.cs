@@ -496,7 +496,7 @@ namespace 极耳切割
         /// </summary>
         private void InitDatas()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             TKPCI_Object[] cutDatas = new TKPCI_Object[10];//截取对象实例数组
 
@@ -572,15 +572,15 @@ namespace 极耳切割
             cutDatas[3].iType = 1;
 
             // Only the first iObjectCounts entries of the 1000-slot array are used.
-            tpolcut.iObjectCounts = 4;
-            tpolcut.obj = new TKPCI_Object[1000];
+            cutObjList.iObjectCounts = 4;
+            cutObjList.obj = new TKPCI_Object[1000];
 
 
             //绘出外轮廓;  
-            tpolcut.obj[0] = cutDatas[0];
-            tpolcut.obj[1] = cutDatas[1];
-            tpolcut.obj[2] = cutDatas[2];
-            tpolcut.obj[3] = cutDatas[3];
+            cutObjList.obj[0] = cutDatas[0];
+            cutObjList.obj[1] = cutDatas[1];
+            cutObjList.obj[2] = cutDatas[2];
+            cutObjList.obj[3] = cutDatas[3];
 
 
             bBuf = new byte[131072];
@@ -588,7 +588,7 @@ namespace 极耳切割
             {
                 bBuf[i] = 0;
             }
-            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, tpolcut, ref bBuf,
+            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, cutObjList, ref bBuf,
                 ref iPackage, jmcOpticParam);
 
         }
@@ -598,7 +598,7 @@ namespace 极耳切割
         /// </summary>
         private void InitDatas4()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             List<TKPCI_Object> cutDatas = new List<TKPCI_Object>();
 
@@ -622,16 +622,16 @@ namespace 极耳切割
             // (0,0), the left edge runs from (-5,-2) to (-5,2) and the top-left arc is centred at
             // (-2,2) with radius 3. The straight edges keep their direction only while each range
             // is at least 2 × fCircle = 6.
-            float fint = -fXRange / 2.0f + fOffsetX; //x的初始值
-            float fynt = -fYRange / 2.0f + fCircle + fOffsetY; //y的初始值
+            float fStartX = -fXRange / 2.0f + fOffsetX; //x的初始值
+            float fStartY = -fYRange / 2.0f + fCircle + fOffsetY; //y的初始值
 
             FormClassParam.fcMarkClass[iCardNum].ScanMoveIntoPosition2(
-                new PointF(fint, fynt));
+                new PointF(fStartX, fStartY));
             //左上方轨迹
             TKPCI_Object td1 = new TKPCI_Object();
-            td1.fLineStartPointX = fint;
-            td1.fLineStartPointY = fynt;
-            td1.fLineEndPointX = fint;
+            td1.fLineStartPointX = fStartX;
+            td1.fLineStartPointY = fStartY;
+            td1.fLineEndPointX = fStartX;
             td1.fLineEndPointY = fYRange / 2.0f - fCircle + fOffsetY;
             td1.Pen = jmcMarkPen;
             td1.iObjectIndex = 0;
@@ -729,14 +729,14 @@ namespace 极耳切割
 
             cutDatas.Add(td8);
 
-            tpolcut.iObjectCounts = cutDatas.Count;
-            tpolcut.obj = new TKPCI_Object[1000];
+            cutObjList.iObjectCounts = cutDatas.Count;
+            cutObjList.obj = new TKPCI_Object[1000];
 
 
             //绘出外轮廓;  
             for (int i = 0; i < cutDatas.Count; i++)
             {
-                tpolcut.obj[i] = cutDatas[i];
+                cutObjList.obj[i] = cutDatas[i];
             }
 
 
@@ -745,7 +745,7 @@ namespace 极耳切割
             {
                 bBuf[i] = 0;
             }
-            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, tpolcut, ref bBuf,
+            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, cutObjList, ref bBuf,
                 ref iPackage, jmcOpticParam);
 
         }
@@ -755,7 +755,7 @@ namespace 极耳切割
         /// </summary>
         private void InitDatas11()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             List<TKPCI_Object> cutDatas = new List<TKPCI_Object>();
 
@@ -894,10 +894,10 @@ namespace 极耳切割
             cutDatas.Add(cutData);
 
 
-            tpolcut.iObjectCounts = cutDatas.Count;
+            cutObjList.iObjectCounts = cutDatas.Count;
             // The array holds exactly the segments built here, unlike the 1000-slot arrays
             // elsewhere.
-            tpolcut.obj = cutDatas.ToArray();
+            cutObjList.obj = cutDatas.ToArray();
 
 
             bBuf = new byte[131072];
@@ -905,7 +905,7 @@ namespace 极耳切割
             {
                 bBuf[i] = 0;
             }
-            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, tpolcut, ref bBuf,
+            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, cutObjList, ref bBuf,
                 ref iPackage, jmcOpticParam);
 
 
@@ -915,7 +915,7 @@ namespace 极耳切割
         /// </summary>
         private void InitDatas1()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             TKPCI_Object[] cutDatas = new TKPCI_Object[10];//截取对象实例数组
 
@@ -946,12 +946,12 @@ namespace 极耳切割
             cutDatas[0].iObjectIndex = 0;
             cutDatas[0].iType = 1;
 
-            tpolcut.iObjectCounts = 1;
-            tpolcut.obj = new TKPCI_Object[1000];
+            cutObjList.iObjectCounts = 1;
+            cutObjList.obj = new TKPCI_Object[1000];
 
 
             //绘出外轮廓;  
-            tpolcut.obj[0] = cutDatas[0];
+            cutObjList.obj[0] = cutDatas[0];
 
 
             bBuf = new byte[131072];
@@ -959,7 +959,7 @@ namespace 极耳切割
             {
                 bBuf[i] = 0;
             }
-            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, tpolcut, ref bBuf,
+            FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(iCardNum, cutObjList, ref bBuf,
                 ref iPackage, jmcOpticParam);
 
         }
@@ -968,7 +968,7 @@ namespace 极耳切割
         /// </summary>
         private void InitDatas_Circle()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             TKPCI_Object[] cutDatas = new TKPCI_Object[10];//截取对象实例数组
 
@@ -995,12 +995,12 @@ namespace 极耳切割
             cutDatas[0].iObjectIndex = 0;
             cutDatas[0].iType = 3;
 
-            tpolcut.iObjectCounts = 1;
-            tpolcut.obj = new TKPCI_Object[1000];
+            cutObjList.iObjectCounts = 1;
+            cutObjList.obj = new TKPCI_Object[1000];
 
 
             //绘出外轮廓;  
-            tpolcut.obj[0] = cutDatas[0];
+            cutObjList.obj[0] = cutDatas[0];
 
 
             bBuf = new byte[131072];
@@ -1010,7 +1010,7 @@ namespace 极耳切割
             }
 
             FormClassParam.fcMarkClass[iCardNum].TKPCI_BufferCommandTask(
-                iCardNum, tpolcut, ref bBuf, ref iPackage, jmcOpticParam);
+                iCardNum, cutObjList, ref bBuf, ref iPackage, jmcOpticParam);
 
         }
 
@@ -1222,7 +1222,7 @@ namespace 极耳切割
 
         private void InitDatas2()
         {
-            TKPCI_ObjectList tpolcut = new TKPCI_ObjectList();
+            TKPCI_ObjectList cutObjList = new TKPCI_ObjectList();
 
             TKPCI_Object[] cutDatas = new TKPCI_Object[10];
             //截取对象实例数组
@@ -1331,13 +1331,13 @@ namespace 极耳切割
 
             // Seven objects, alternating arc and line: bottom-left arc, left line, top-left arc,
             // top line, top-right arc, right line, bottom-right arc. No bottom line is added.
-            tpolcut.iObjectCounts = 7;
-            tpolcut.obj = new TKPCI_Object[1000];
+            cutObjList.iObjectCounts = 7;
+            cutObjList.obj = new TKPCI_Object[1000];
 
             //绘出外轮廓;
-            for (int i = 0; i < tpolcut.iObjectCounts; i++)
+            for (int i = 0; i < cutObjList.iObjectCounts; i++)
             {
-                tpolcut.obj[i] = cutDatas[i];
+                cutObjList.obj[i] = cutDatas[i];
             }
 
 
@@ -1346,7 +1346,7 @@ namespace 极耳切割
             {
                 bBuf[i] = 0;
             }
-            FormClassParam.fcMarkClass[iCard].TKPCI_BufferCommandTask(iCard, tpolcut, ref bBuf,
+            FormClassParam.fcMarkClass[iCard].TKPCI_BufferCommandTask(iCard, cutObjList, ref bBuf,
                 ref iPackage, jmcOpticParam);
 
         }

@@ -29,9 +29,9 @@ namespace 极耳切割
             SolidBrush sbBlack = new SolidBrush(Color.Black);
             SolidBrush sbOrange = new SolidBrush(Color.DarkOrange);
             SolidBrush sbFuchsia = new SolidBrush(Color.Fuchsia);
-            Rectangle rACG = picBox_DrawJiEr.DisplayRectangle;
+            Rectangle rectDraw = picBox_DrawJiEr.DisplayRectangle;
 
-            g.FillRectangle(sbWhite, rACG);
+            g.FillRectangle(sbWhite, rectDraw);
 
             Pen penRed = new Pen(Color.Red, 4);
             Pen penBlue = new Pen(Color.DodgerBlue, 4);
