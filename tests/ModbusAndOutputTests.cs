@@ -2,7 +2,7 @@ using Xunit;
 
 namespace 极耳切割.Tests
 {
-    public class CompileGapTests
+    public class ModbusAndOutputTests
     {
         [Fact]
         public void ModbusDataTrans_KeepsTheHighWordFirst_AndReadsBackEachFloat()
