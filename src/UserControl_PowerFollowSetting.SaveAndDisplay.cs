@@ -29,9 +29,9 @@ namespace 极耳切割
             SolidBrush sbBlack = new SolidBrush(Color.Black);
             SolidBrush sbOrange = new SolidBrush(Color.DarkOrange);
             SolidBrush sbFuchsia = new SolidBrush(Color.Fuchsia);
-            Rectangle rACG = picBox_DrawJiEr.DisplayRectangle;
+            Rectangle rectDraw = picBox_DrawJiEr.DisplayRectangle;
 
-            g.FillRectangle(sbWhite, rACG);
+            g.FillRectangle(sbWhite, rectDraw);
 
             Pen penRed = new Pen(Color.Red, 4);
             Pen penBlue = new Pen(Color.DodgerBlue, 4);
@@ -185,8 +185,11 @@ namespace 极耳切割
                 thButtonStatus.IsBackground = true;
                 thButtonStatus.Start();
             }
-            catch
+            catch (Exception ex)
             {
+                // A failed save is shown, and the button is re-enabled so the user can try again.
+                btn_Confirm.Enabled = true;
+                MessageBox.Show(ex.Message);
             }
         }
 
