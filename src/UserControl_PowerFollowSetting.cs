@@ -104,19 +104,13 @@ namespace 极耳切割
             // A new background thread is created each time; an earlier one that is still alive has
             // already finished its work and is waited for first. It is a background thread so it
             // won't keep the process running on exit.
-            if (thPulleyPaging == null || !thPulleyPaging.IsAlive)
-            {
-                thPulleyPaging = new Thread(new ThreadStart(this.ThreadFunc));
-                thPulleyPaging.IsBackground = true;
-                thPulleyPaging.Start();
-            }
-            else
+            if (thPulleyPaging != null && thPulleyPaging.IsAlive)
             {
                 thPulleyPaging.Join();
-                thPulleyPaging = new Thread(new ThreadStart(this.ThreadFunc));
-                thPulleyPaging.IsBackground = true;
-                thPulleyPaging.Start();
             }
+            thPulleyPaging = new Thread(new ThreadStart(this.ThreadFunc));
+            thPulleyPaging.IsBackground = true;
+            thPulleyPaging.Start();
         }
 
         /// <summary>

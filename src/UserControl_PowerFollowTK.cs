@@ -310,21 +310,16 @@ namespace 极耳切割
         /// </summary>
         private void PulleyPaging()
         {
-            // A new thread is created only when none exists or the last one has finished.
-            // IsBackground keeps it from holding the process open when the application exits.
-            if (thPulleyPaging == null || !thPulleyPaging.IsAlive )
-            {
-                thPulleyPaging = new Thread(ThreadFunc);
-                thPulleyPaging.IsBackground = true;
-                thPulleyPaging.Start();
-            }
-            else
+            // A new thread is created each time; one still alive has already finished its work
+            // and is waited for first. IsBackground keeps it from holding the process open when the
+            // application exits.
+            if (thPulleyPaging != null && thPulleyPaging.IsAlive)
             {
                 thPulleyPaging.Join();
-                thPulleyPaging = new Thread(ThreadFunc);
-                thPulleyPaging.IsBackground = true;
-                thPulleyPaging.Start();
             }
+            thPulleyPaging = new Thread(ThreadFunc);
+            thPulleyPaging.IsBackground = true;
+            thPulleyPaging.Start();
         }
 
         /// <summary>
