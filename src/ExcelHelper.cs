@@ -12,7 +12,7 @@ namespace 极耳切割
         private string path;
         /// <summary>
         /// Load errors are not caught here and reach the caller. With no worksheets, sheet1 and
-        /// sheet2 stay null.
+        /// sheet2 stay null, and with one, sheet2 does.
         /// </summary>
         public ExcelHelper(string FilePath)
         {
@@ -22,7 +22,8 @@ namespace 极耳切割
             if (workbook.Worksheets.Count > 0)
             {
                 sheet1 = workbook.Worksheets[0];
-                sheet2 = workbook.Worksheets[1];
+                if (workbook.Worksheets.Count > 1)
+                    sheet2 = workbook.Worksheets[1];
             }
         }
 

@@ -28,12 +28,14 @@ namespace 极耳切割
                 PCI_Mark_DirectInstruction.TKPCI_GetCardCounts(ref iCardCount);
                 if (iCardCount > 0)
                 {
-                    // The array is sized before any card is opened. A card that fails to open
-                    // keeps its default entry and is still counted in the return value.
+                    // The array is sized before any card is opened, and entry i opens card ID i.
+                    // A card that fails to open keeps its default card number and is still
+                    // counted in the return value.
                     fcPCICard = new ELW_PCICARD[iCardCount];
                     for (int i = 0; i < iCardCount; i++)
                     {
                         // A failed open skips only that card. The loop goes on with the rest.
+                        fcPCICard[i].iPCICardID = i;
                         if (PCI_Mark_DirectInstruction.TKPCI_OpenCard1(fcPCICard[i].iPCICardID) == -1) { continue; }
                         byte[] byPipelineDirection = new byte[8];
                         // The direction byte is 0x02 when iPipeLineDirection is 0 and 0x06 for any

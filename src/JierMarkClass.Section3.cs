@@ -407,7 +407,7 @@ namespace 极耳切割
             {
                 rightLeftY = jmcOpticParam.fOffsetY + listcutParam[8].FHeight - paramObj.LineRight.dEndY - paramObj.RightLadderArc1.fR - paramObj.CircleRightTopCorner.fR + listcutParam[6].FHeight + listcutParam[7].FHeight;
             }
-            else
+            else if (rightLeftY < 0)
             {
                 rightLeftY = -jmcOpticParam.fOffsetY + listcutParam[8].FHeight + paramObj.LineRight.dEndY - paramObj.RightLadderArc1.fR;
             }

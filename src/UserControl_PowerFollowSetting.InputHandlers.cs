@@ -1017,15 +1017,16 @@ namespace 极耳切割
                 // to card 0. Nothing changes unless the operator confirms with OK.
                 if (iCardNum == 0)
                 {
-                    // The target card's list is replaced before writing, so WriteXML saves the
-                    // copied parameters to the target card's own file.
-                    FormClassParam.fcMarkClass[1].jmcCutParamList = FormClassParam.fcMarkClass[0].jmcCutParamList;
+                    // The target card's list is replaced by a copy before writing, so WriteXML
+                    // saves the copied parameters to the target card's own file, and later edits
+                    // on one card leave the other alone.
+                    FormClassParam.fcMarkClass[1].jmcCutParamList = Tools.DeepClone(FormClassParam.fcMarkClass[0].jmcCutParamList);
                     XMLHelper xh = new XMLHelper(FormClassParam.fcMarkClass[1].jmcPPPath);
                     WriteXML(xh);
                 }
                 else
                 {
-                    FormClassParam.fcMarkClass[0].jmcCutParamList = FormClassParam.fcMarkClass[1].jmcCutParamList;
+                    FormClassParam.fcMarkClass[0].jmcCutParamList = Tools.DeepClone(FormClassParam.fcMarkClass[1].jmcCutParamList);
                     XMLHelper xh = new XMLHelper(FormClassParam.fcMarkClass[0].jmcPPPath);
                     WriteXML(xh);
                 }

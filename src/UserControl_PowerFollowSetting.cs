@@ -49,9 +49,9 @@ namespace 极耳切割
         /// </summary>
         public void InitParam(int iCard)
         {
-            // Any exception is swallowed and nothing is reported, for example a bad card index or
-            // a parameter list that is too short. Inputs filled before the failure keep their new
-            // values and the rest keep their old ones.
+            // Any exception, for example a bad card index or a parameter list that is too short,
+            // is shown. Inputs filled before the failure keep their new values and the rest keep
+            // their old ones.
             try
             {
                 this.iCardNum = iCard;
@@ -64,8 +64,9 @@ namespace 极耳切割
                 // assignments above.
                 UpdateUI();
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

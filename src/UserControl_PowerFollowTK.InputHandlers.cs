@@ -798,16 +798,17 @@ namespace 极耳切割
                 // pushes to card 0.
                 if (iCardNum == 0)
                 {
-                    // This replaces the other card's parameter list with this card's list and then
-                    // saves through an XMLHelper opened on the other card's jmcPPPath. That makes
-                    // the target card's own file the one written.
-                    FormClassParam.fcMarkClass[1].jmcCutParamList = FormClassParam.fcMarkClass[0].jmcCutParamList;
+                    // This replaces the other card's parameter list with a copy of this card's
+                    // list, so later edits on one card leave the other alone, and then saves
+                    // through an XMLHelper opened on the other card's jmcPPPath. That makes the
+                    // target card's own file the one written.
+                    FormClassParam.fcMarkClass[1].jmcCutParamList = Tools.DeepClone(FormClassParam.fcMarkClass[0].jmcCutParamList);
                     XMLHelper xml = new XMLHelper(FormClassParam.fcMarkClass[1].jmcPPPath);
                     WriteXML(xml);
                 }
                 else
                 {
-                    FormClassParam.fcMarkClass[0].jmcCutParamList = FormClassParam.fcMarkClass[1].jmcCutParamList;
+                    FormClassParam.fcMarkClass[0].jmcCutParamList = Tools.DeepClone(FormClassParam.fcMarkClass[1].jmcCutParamList);
                     XMLHelper xml = new XMLHelper(FormClassParam.fcMarkClass[0].jmcPPPath);
                     WriteXML(xml);
                 }

@@ -266,7 +266,7 @@ namespace 极耳切割
         /// <param name="iCard"></param>
         public void InitParam(int iCard)
         {
-            // Any exception from UpdateUI is caught and dropped here. If a section fails partway,
+            // Any exception from UpdateUI is caught and shown here. If a section fails partway,
             // the controls filled before it keep their new values and the later ones keep their
             // old ones.
             try
@@ -276,7 +276,7 @@ namespace 极耳切割
                 iCardNum = iCard;
                 UpdateUI();
             }
-            catch { }
+            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void numUDMouseWheel(object sender, MouseEventArgs e)

@@ -51,9 +51,10 @@ namespace 极耳切割
                 //初始化参数
                 UpdateUI();
             }
-            catch
+            catch (Exception ex)
             {
-
+                // A failure is shown. The inputs filled before it keep their new values.
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -123,6 +123,20 @@ namespace 极耳切割.Tests
                     card.DatasTransmit(0, true);
                     Assert.Equal(path3.Count, path.Count);
                     Assert.True(path3.Zip(path, (a, b) => Math.Abs(a.X - b.X) + Math.Abs(a.Y - b.Y)).Max() < 1e-3, "a bottom hole changes Section33's top");
+                    // Right heights that leave a straight part above the bottom-right corner:
+                    // Section3 ends it at the height Section33 does.
+                    hole.BMHEnable = false;
+                    card.jmcCutParamList[6].FHeight = 1;
+                    card.jmcCutParamList[7].FHeight = 6;
+                    card.jmcCutParamList[8].FHeight = 3;
+                    card.jmcListPointF.Clear();
+                    card.DatasTransmit(0, true);
+                    List<PointF> path33 = new List<PointF>(path);
+                    hole.IMHType = 0;
+                    card.jmcListPointF.Clear();
+                    card.DatasTransmit(0, true);
+                    Assert.Equal(path33.Count, path.Count);
+                    Assert.True(path33.Zip(path, (a, b) => Math.Abs(a.X - b.X) + Math.Abs(a.Y - b.Y)).Max() < 1e-3, "Section3 and Section33 end the right straight part apart");
                 }
             }
             finally

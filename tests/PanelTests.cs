@@ -146,6 +146,48 @@ namespace 极耳切割.Tests
             System.Threading.Thread.Sleep(1000);
         }
 
+        /// <summary>
+        /// Runs the action, answering OK to each message box it shows, and returns how many it
+        /// showed.
+        /// </summary>
+        private static int AnswerOk(Action action)
+        {
+            int shown = 0;
+            using (Timer answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { shown++; f.DialogResult = DialogResult.OK; });
+                answer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void EnergyModePanel_OnACardWithNoTabs_ShowsThatItCouldNotFillIn()
+        {
+            Start(TabMode.常规极耳, Plain);
+            FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Clear();
+            UserControl_PowerFollowSetting panel = Host(new UserControl_PowerFollowSetting());
+            Assert.Equal(1, AnswerOk(() => panel.InitParam(0)));
+        }
+
+        [Fact]
+        public void EnergyModePanel_Sync_CopiesCard0_AndLaterEditsStayOnCard0()
+        {
+            Start(TabMode.常规极耳, Plain);
+            UserControl_PowerFollowSetting panel = Host(new UserControl_PowerFollowSetting());
+            panel.InitParam(0);
+            NumericUpDown speed = Find<NumericUpDown>(panel, "numUD_TJSpeedM");
+            speed.Value = 0.05m;
+            Assert.Equal(1, AnswerOk(Find<Button>(panel, "btn_Sync").PerformClick));
+
+            Assert.Equal(0.05f, FormClassParam.fcMarkClass[1].jmcCutParamList[0].FSpeedM);
+            speed.Value = 0.06m;
+            Assert.Equal(0.05f, FormClassParam.fcMarkClass[1].jmcCutParamList[0].FSpeedM);
+            // As above, the preview refresh must happen while this test's cards are in place.
+            System.Threading.Thread.Sleep(1000);
+        }
+
         [Fact]
         public void PowerModePanel_Confirm_ShowsThePowerPercentAfterAReload()
         {
@@ -206,6 +248,29 @@ namespace 极耳切割.Tests
             Confirm(panel);
             DataTable saved = new ExcelHelper(Excel).sheet1.ExportDataTable();
             Assert.Equal(new[] { "110", "100" }, saved.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
+        }
+
+        [Fact]
+        public void TabTable_AWorkbookWithOneSheet_LoadsCard0sTabs()
+        {
+            Start(TabMode.常规极耳, Plain, "2,51,10,0,18,60,1,1,1,1,0");
+            NPOI.XSSF.UserModel.XSSFWorkbook book;
+            using (FileStream read = File.OpenRead(Excel))
+            {
+                book = new NPOI.XSSF.UserModel.XSSFWorkbook(read);
+            }
+            while (book.NumberOfSheets > 1)
+            {
+                book.RemoveSheetAt(1);
+            }
+            using (FileStream write = File.Create(Excel))
+            {
+                book.Write(write);
+            }
+            FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Clear();
+
+            TabPanel();
+            Assert.Equal(2, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Count);
         }
 
         [Fact]
